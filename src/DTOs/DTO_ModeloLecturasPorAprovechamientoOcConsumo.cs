@@ -1,0 +1,7 @@
+namespace BUSSINESS_SERVICES.DTOs
+{
+    class DTO_ModeloLecturasPorAprovechamientoOcConsumo
+    {
+
+    }
+}
