@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using MODELS.ModelosJ;
-using DAO.DAOsJ;
 using SERVICES.ServicesJ;
 
 namespace BUSSINESS_SERVICES.BusinessServicesJ

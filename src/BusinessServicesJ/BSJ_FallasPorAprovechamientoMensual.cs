@@ -1,8 +1,6 @@
 using BUSSINESS_SERVICES.DTOs;
-using MODELS.Modelos_Mapeados;
 using MODELS.ModelosJ;
 using SERVICES.ServicesJ;
-using SERVICES.Services_Mapeados;
 using System.Collections.Generic;
 
 namespace BUSSINESS_SERVICES.BusinessServicesJ

@@ -1,4 +1,3 @@
-using MODELS.Modelos_Mapeados;
 using MODELS.ModelosJ;
 using SERVICES.ServicesJ;
 using System;

@@ -1,0 +1,12 @@
+using System;
+
+namespace MODELS.ModelosJ
+{
+    public class MJV_V_AprovechamientosPorOC
+    {
+        public int Id_Logs { get; set; }
+        public int? Idcambio { get; set; }
+        public float? Lat { get; set; }
+        public float? Lon { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace MODELS.ModelosJ
+{
+    public class MJV_V_MedidoresInstalados
+    {
+    }
+}

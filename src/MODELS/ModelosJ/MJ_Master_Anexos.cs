@@ -1,0 +1,8 @@
+using System;
+
+namespace MODELS.ModelosJ
+{
+    public class MJ_Master_Anexos
+    {
+    }
+}

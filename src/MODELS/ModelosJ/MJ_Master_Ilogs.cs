@@ -1,0 +1,9 @@
+using System;
+
+namespace MODELS.ModelosJ
+{
+    public class MJ_Master_Ilogs
+    {
+        public int Id_logs { get; set; }
+    }
+}

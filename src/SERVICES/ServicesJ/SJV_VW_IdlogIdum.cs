@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJV_VW_IdlogIdum
+    {
+        public MJV_V_IdlogIdum obtenerPorIdum(int idum)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJV_vw_AprovechamientosPorEstado
+    {
+        public List<MJV_V_AprovechamientosPorEstado> listaPorEstado(int idEdo)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_Alarmas
+    {
+        public List<MJ_Alarmas> listaPorTipoFecha(string tipo, DateTime fecha)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_BitacorasAcceso
+    {
+        public List<MJ_BitacoraAccesos> CargaGrid(DateTime Date, DateTime Date2)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_Consumos
+    {
+        public List<Lectura> ObtenerConsumos(string medidor)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

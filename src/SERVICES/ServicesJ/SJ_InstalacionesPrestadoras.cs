@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_InstalacionesPrestadoras
+    {
+        public DataTable Cargar_AprovechamientosPorIdPrestadora(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataTable CargarInstalacionesPrestadoras()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

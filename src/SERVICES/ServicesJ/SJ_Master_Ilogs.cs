@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_Master_Ilogs
+    {
+        public void actualizar(MJ_Master_Ilogs mj_master_ilogs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void agregar(MJ_Master_Ilogs mj_master_ilogs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void eliminarPorId_Logs(int Id_Logs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Ilogs> lista()
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Ilogs> listaporEstatus(string estatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Ilogs> listaPorId_Logs(int Id_Logs)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Ilogs> listaPorId_Logs(int filaInicio, int filaFin)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int? ObtenerMaximoIdlogs()
+        {
+            throw new NotImplementedException();
+        }
+
+        public MJ_Master_Ilogs obtenerPorId_Logs(int Id_Logs)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

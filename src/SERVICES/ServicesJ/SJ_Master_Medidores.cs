@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_Master_Medidores
+    {
+        public void actualizar(MJ_Master_Medidores mj_master_medidores)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void actualizarEstatus(int ID_Medidor, int estatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void actualizarSustituciones(MJ_Master_Medidores mj_master_medidores)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void agregar(MJ_Master_Medidores mj_master_medidores)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void eliminarPorID_Medidor(int ID_Medidor)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> lista()
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> listaPorID_Estatus(int ID_Estatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> listaPorID_EstatusConUnidadMedicion(int ID_Estatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> listaPorID_Medidor(int ID_Medidor)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> listaPorID_Medidor(int filaInicio, int filaFin)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaPorIddl(int idDl)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaPorIdOc(int idOc)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> listaPorIdPrestadoraYEstatus(int idPrestadora, int idestatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_Master_Medidores> listaPorIdPrestadoraYEstatusSinUnidadMedicion(int idPrestadora, int idestatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MJ_Master_Medidores obtenerPorID_Medidor(int ID_Medidor)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MJ_Master_Medidores obtenerPorSerie_Medidor(string serie_medidor)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MJ_Master_Medidores obtenerPorSerie_MedidorEstatus3(string serie_medidor)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int obtieneMaximo_IDMedidor(string campo, string tabla)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

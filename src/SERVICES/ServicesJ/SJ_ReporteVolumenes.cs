@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_ReporteVolumenes
+    {
+        public List<MJ_VolumenConsumido> lista(string fecha, int limiteRojo, int limiteAmarillo, int limiteVerde)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MJ_VolumenConsumido> listaXPrestadora(string fecha, int limiteRojo, int limiteAmarillo, int limiteVerde, int idPrestadora)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MODELS.ModelosJ;
+
+namespace SERVICES.ServicesJ
+{
+    public class SJ_V110
+    {
+        public List<MJ_V110> lista(string U_A, DateTime Fecha)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
