@@ -5,5 +5,6 @@ namespace MODELS.ModelosJ
     public class MJ_Master_Ilogs
     {
         public int Id_logs { get; set; }
+        public string Estatus { get; set; }
     }
 }

@@ -4,13 +4,14 @@ namespace MODELS.ModelosJ
 {
     public class MJ_Master_Mantenimiento
     {
-        public DateTime Fechacambio { get; set; }
-        public DateTime Fechamantenimiento { get; set; }
-        public int Id_estatus { get; set; }
+        public int IdMantenimiento { get; set; }
         public int Idum { get; set; }
-        public int? Lectura_final { get; set; }
-        public int? Lectura_inicial { get; set; }
         public int Tipo_evento { get; set; }
+        public DateTime Fechamantenimiento { get; set; }
+        public DateTime Fechacambio { get; set; }
+        public int? Lectura_inicial { get; set; }
+        public int? Lectura_final { get; set; }
         public string Usuariocambio { get; set; }
+        public int Id_estatus { get; set; }
     }
 }

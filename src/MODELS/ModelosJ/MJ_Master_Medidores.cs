@@ -4,6 +4,9 @@ namespace MODELS.ModelosJ
 {
     public class MJ_Master_Medidores
     {
+        public int ID_Medidor { get; set; }
         public string Serie_medidor { get; set; }
+        public int? ID_Estatus { get; set; }
+        public int? IdPrestadora { get; set; }
     }
 }

@@ -4,7 +4,9 @@ namespace MODELS.ModelosJ
 {
     public class MJ_Master_UnidadMedicion
     {
-        public int Id_medidor { get; set; }
         public int Idum { get; set; }
+        public int Id_medidor { get; set; }
+        public int? Id_logs { get; set; }
+        public int? IdPrestadora { get; set; }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -9,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_VW_DATOSGENERALES_ACTIVOS> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_VW_DATOSGENERALES_ACTIVOS>("SELECT * FROM VW_DATOSGENERALES_ACTIVOS ORDER BY IdAprovechamiento").ToList();
+            }
         }
 
         public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaOCsPorIdPrestadora(int idPrestadora)

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -14,7 +17,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Cat_Acuiferos mj_cat_acuiferos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Acuiferos (Idacuifero, CveEdo, Nom_acui) VALUES (@Idacuifero, @CveEdo, @Nom_acui)", mj_cat_acuiferos);
+            }
         }
 
         public void eliminarPorIdAcuifero(int IdAcuifero)
@@ -24,7 +30,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_Acuiferos> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Acuiferos>("SELECT * FROM Cat_Acuiferos ORDER BY Idacuifero").ToList();
+            }
         }
 
         public List<MJ_Cat_Acuiferos> listaAcuiferoPorCveEdo(string IdEdo)

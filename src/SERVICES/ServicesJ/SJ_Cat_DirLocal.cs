@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -14,7 +17,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Cat_DirLocal mj_cat_dirlocal)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_DirLocal (IdDl, Idoc, DirLocal) VALUES (NULLIF(@IdDl, 0), @Idoc, @DirLocal)", mj_cat_dirlocal);
+            }
         }
 
         public void eliminarPorIdDl(int IdDl)
@@ -24,7 +30,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_DirLocal> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_DirLocal>("SELECT * FROM Cat_DirLocal ORDER BY IdDl").ToList();
+            }
         }
 
         public List<MJ_Cat_DirLocal> listaPorIdDl(string IdDl)

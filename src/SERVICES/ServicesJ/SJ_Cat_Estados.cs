@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -14,7 +17,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Cat_Estados mj_cat_estados)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Estados (Idedo, CveEdo, Estado) VALUES (@Idedo, @CveEdo, @Estado)", mj_cat_estados);
+            }
         }
 
         public void eliminarPorIdEdo(int IdEdo)
@@ -24,7 +30,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_Estados> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Estados>("SELECT * FROM Cat_Estados ORDER BY Idedo").ToList();
+            }
         }
 
         public MJ_Cat_Estados obtenerPorIdEdo(int IdEdo)

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -14,7 +17,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Cat_OrgCuenca mj_cat_orgcuenca)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_OrgCuenca (Idoc, Id_Oc, CveEdo, Nom_oc) VALUES (@Idoc, @Id_Oc, @CveEdo, @Nom_oc)", mj_cat_orgcuenca);
+            }
         }
 
         public void eliminarPorIdOc(int IdOc)
@@ -24,7 +30,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_OrgCuenca> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_OrgCuenca>("SELECT * FROM Cat_OrgCuenca ORDER BY Idoc").ToList();
+            }
         }
 
         public List<MJ_Cat_OrgCuenca> listaOrgCuencaporEstado(string IdEdo)

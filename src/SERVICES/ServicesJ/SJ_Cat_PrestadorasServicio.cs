@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -14,7 +17,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Cat_PrestadorasServicio mj_cat_prestadorasservicio)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_PrestadorasServicio (Id, NombrePrestadora) VALUES (NULLIF(@Id, 0), @NombrePrestadora)", mj_cat_prestadorasservicio);
+            }
         }
 
         public void eliminarPorId(int Id)
@@ -24,7 +30,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_PrestadorasServicio> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_PrestadorasServicio>("SELECT * FROM Cat_PrestadorasServicio ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_PrestadorasServicio> listaPorId(int Id)

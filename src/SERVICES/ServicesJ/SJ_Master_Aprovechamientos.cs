@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -39,7 +42,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_Aprovechamientos (IdAprovechamiento, Id_Aprovechamiento, IdTitulo, Idum, IdPrestadora, Estatus, Lat, Lon, IdGiro, IdGrupo, IdTipoAprovechamiento, IdTipoUso, Idoc, IdDl, Idacuifero, Idedo) VALUES (NULLIF(@IdAprovechamiento, 0), @Id_Aprovechamiento, @IdTitulo, @Idum, @IdPrestadora, @Estatus, @Lat, @Lon, @IdGiro, @IdGrupo, @IdTipoAprovechamiento, @IdTipoUso, @Idoc, @IdDl, @Idacuifero, @Idedo)", mj_master_aprovechamientos);
+            }
         }
 
         public void agregarMedusa(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
@@ -59,7 +65,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Aprovechamientos> listaDeAprovechamientosActivos()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE Estatus = 1 ORDER BY IdAprovechamiento").ToList();
+            }
         }
 
         public List<MJ_Master_Aprovechamientos> listaIdPrestadoraNulo()
@@ -94,7 +103,10 @@ namespace SERVICES.ServicesJ
 
         public MJ_Master_Aprovechamientos obtenerPorIdAprovechamiento(int IdAprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE IdAprovechamiento = @IdAprovechamiento", new { IdAprovechamiento });
+            }
         }
 
         public MJ_Master_Aprovechamientos obtenerPorIdTitulo(int idTitulo)

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -14,7 +17,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Master_Ilogs mj_master_ilogs)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_Ilogs (Id_logs, Estatus) VALUES (NULLIF(@Id_logs, 0), @Estatus)", mj_master_ilogs);
+            }
         }
 
         public void eliminarPorId_Logs(int Id_Logs)
@@ -29,7 +35,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Ilogs> listaporEstatus(string estatus)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs WHERE Estatus = @estatus ORDER BY Id_logs", new { estatus }).ToList();
+            }
         }
 
         public List<MJ_Master_Ilogs> listaPorId_Logs(int Id_Logs)

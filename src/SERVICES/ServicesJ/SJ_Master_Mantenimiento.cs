@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -19,7 +22,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Master_Mantenimiento mj_master_mantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_Mantenimiento (IdMantenimiento, Idum, Tipo_evento, Fechamantenimiento, Fechacambio, Lectura_inicial, Lectura_final, Usuariocambio, Id_estatus) VALUES (NULLIF(@IdMantenimiento, 0), @Idum, @Tipo_evento, @Fechamantenimiento, @Fechacambio, @Lectura_inicial, @Lectura_final, @Usuariocambio, @Id_estatus)", mj_master_mantenimiento);
+            }
         }
 
         public void eliminarPorIdUM(int IdUM)
@@ -84,17 +90,26 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Mantenimiento> mantenimientosPorDia(DateTime fecha)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE date(Fechamantenimiento) = date(@fecha) ORDER BY Fechamantenimiento, IdMantenimiento", new { fecha }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> mantenimientosPorIdUmEntreFechas(int idum, DateTime fechaInicial, DateTime fechaFinal)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @idum AND date(Fechamantenimiento) BETWEEN date(@fechaInicial) AND date(@fechaFinal) ORDER BY Fechamantenimiento, IdMantenimiento", new { idum, fechaInicial, fechaFinal }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> manteniminetosDelMesPorIdUM(int idum, int anio, int mes)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @idum AND CAST(strftime('%Y', Fechamantenimiento) AS INTEGER) = @anio AND CAST(strftime('%m', Fechamantenimiento) AS INTEGER) = @mes ORDER BY Fechamantenimiento, IdMantenimiento", new { idum, anio, mes }).ToList();
+            }
         }
 
         public MJ_Master_Mantenimiento obtenerPorIdUM(int IdUM)

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -24,7 +27,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Master_Medidores mj_master_medidores)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_Medidores (ID_Medidor, Serie_medidor, ID_Estatus, IdPrestadora) VALUES (NULLIF(@ID_Medidor, 0), @Serie_medidor, @ID_Estatus, @IdPrestadora)", mj_master_medidores);
+            }
         }
 
         public void eliminarPorID_Medidor(int ID_Medidor)
@@ -39,7 +45,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Medidores> listaPorID_Estatus(int ID_Estatus)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Medidores>("SELECT * FROM Master_Medidores WHERE ID_Estatus = @ID_Estatus ORDER BY ID_Medidor", new { ID_Estatus }).ToList();
+            }
         }
 
         public List<MJ_Master_Medidores> listaPorID_EstatusConUnidadMedicion(int ID_Estatus)
@@ -79,7 +88,10 @@ namespace SERVICES.ServicesJ
 
         public MJ_Master_Medidores obtenerPorID_Medidor(int ID_Medidor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Medidores>("SELECT * FROM Master_Medidores WHERE ID_Medidor = @ID_Medidor", new { ID_Medidor });
+            }
         }
 
         public MJ_Master_Medidores obtenerPorSerie_Medidor(string serie_medidor)

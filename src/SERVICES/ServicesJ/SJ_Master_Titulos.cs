@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -49,7 +52,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Master_Titilos mj_master_titilos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_Titilos (IdTitulo, Titulo, U_A, Estatus, IdPrestadora) VALUES (NULLIF(@IdTitulo, 0), @Titulo, @U_A, @Estatus, @IdPrestadora)", mj_master_titilos);
+            }
         }
 
         public void eliminarPorIdTitulo(int IdTitulo)
@@ -159,7 +165,10 @@ namespace SERVICES.ServicesJ
 
         public MJ_Master_Titilos obtenerPorIdTitulo(int IdTitulo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Titilos>("SELECT * FROM Master_Titilos WHERE IdTitulo = @IdTitulo", new { IdTitulo });
+            }
         }
 
         public MJ_Master_Titilos obtenerPorTitulo(string Titulo)

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using Dapper;
+using DAO;
 using MODELS.ModelosJ;
 
 namespace SERVICES.ServicesJ
@@ -29,7 +32,10 @@ namespace SERVICES.ServicesJ
 
         public void agregar(MJ_Master_UnidadMedicion mj_master_unidadmedicion)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_UnidadMedicion (Idum, Id_medidor, Id_logs, IdPrestadora) VALUES (NULLIF(@Idum, 0), @Id_medidor, @Id_logs, @IdPrestadora)", mj_master_unidadmedicion);
+            }
         }
 
         public List<MJ_VW_MASTER_UNIDAD_MEDICION_PRESTADORA> CargarMasterUnidaddeMedicionEditarParaAprovechamientosPorIdPrestadora(int idPrestadora)
@@ -94,12 +100,19 @@ namespace SERVICES.ServicesJ
 
         public MJ_Master_UnidadMedicion obtenerPorIdMedidor(int IdMedidor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                List<MJ_Master_UnidadMedicion> unidades = con.Query<MJ_Master_UnidadMedicion>("SELECT * FROM Master_UnidadMedicion WHERE Id_medidor = @IdMedidor", new { IdMedidor }).ToList();
+                return unidades.Count == 1 ? unidades[0] : null;
+            }
         }
 
         public MJ_Master_UnidadMedicion obtenerPorIdUM(int IdUM)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_UnidadMedicion>("SELECT * FROM Master_UnidadMedicion WHERE Idum = @IdUM", new { IdUM });
+            }
         }
     }
 }
