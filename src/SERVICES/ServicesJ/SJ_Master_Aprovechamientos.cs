@@ -60,7 +60,10 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Aprovechamientos> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos ORDER BY IdAprovechamiento").ToList();
+            }
         }
 
         public List<MJ_Master_Aprovechamientos> listaDeAprovechamientosActivos()
