@@ -187,6 +187,59 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- levels, diameters, profiles, HR.
 -- ============================================================================================
 
+-- Meter, use and exploitation types, industrial activities (Giro) and company groups: FechaFin
+-- set means the entry was ended.
+CREATE TABLE Cat_TipoMedidor (
+    Id          INTEGER PRIMARY KEY,
+    TipoMedidor VARCHAR(100),
+    FechaFin    DATETIME
+);
+
+CREATE TABLE Cat_TipoUso (
+    Id       INTEGER PRIMARY KEY,
+    Uso      VARCHAR(100),
+    FechaFin DATETIME
+);
+
+CREATE TABLE Cat_TipoAprovechamiento (
+    Id                  INTEGER PRIMARY KEY,
+    TipoAprovechamiento VARCHAR(100),
+    FechaFin            DATETIME
+);
+
+CREATE TABLE Cat_GiroIndustrial (
+    Id       INTEGER PRIMARY KEY,
+    Giro     VARCHAR(100),
+    FechaFin DATETIME
+);
+
+CREATE TABLE Cat_GrupoEmpresa (
+    Id       INTEGER PRIMARY KEY,
+    Grupo    VARCHAR(100),
+    FechaFin DATETIME
+);
+
+-- Risk levels, pipe diameters (as text), user profiles and staff (RH).
+CREATE TABLE Cat_NivelRiesgo (
+    Id          INTEGER PRIMARY KEY,
+    NivelRiesgo VARCHAR(100)
+);
+
+CREATE TABLE CatalogoDiametros (
+    Id       INTEGER PRIMARY KEY,
+    Diametro VARCHAR(100)
+);
+
+CREATE TABLE Cat_Perfiles (
+    IdPerfil INTEGER PRIMARY KEY,
+    Perfil   VARCHAR(100)
+);
+
+CREATE TABLE Cat_Rh (
+    Id     INTEGER PRIMARY KEY,
+    Nombre VARCHAR(100)
+);
+
 -- ============================================================================================
 -- Catalogues: supervisors, validating units, validators, user definitions, municipalities,
 -- statuses, units of measure, title catalogue.

@@ -4,5 +4,7 @@ namespace MODELS.ModelosJ
 {
     public class MJ_Cat_NivelRiesgo
     {
+        public int Id { get; set; }
+        public string NivelRiesgo { get; set; }
     }
 }

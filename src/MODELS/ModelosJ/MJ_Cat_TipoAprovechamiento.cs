@@ -4,5 +4,8 @@ namespace MODELS.ModelosJ
 {
     public class MJ_Cat_TipoAprovechamiento
     {
+        public int Id { get; set; }
+        public string TipoAprovechamiento { get; set; }
+        public DateTime? FechaFin { get; set; }
     }
 }

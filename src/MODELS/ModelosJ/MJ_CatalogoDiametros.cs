@@ -4,5 +4,7 @@ namespace MODELS.ModelosJ
 {
     public class MJ_CatalogoDiametros
     {
+        public int Id { get; set; }
+        public string Diametro { get; set; }
     }
 }

@@ -12,52 +12,82 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_GiroIndustrial mj_cat_giroindustrial)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_GiroIndustrial SET Giro = @Giro WHERE Id = @Id", mj_cat_giroindustrial);
+            }
         }
 
         public void actualizarFechaFin(MJ_Cat_GiroIndustrial mj_cat_giroindustrial)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_GiroIndustrial SET FechaFin = @FechaFin WHERE Id = @Id", mj_cat_giroindustrial);
+            }
         }
 
         public void agregar(MJ_Cat_GiroIndustrial mj_cat_giroindustrial)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_GiroIndustrial (Id, Giro, FechaFin) VALUES (NULLIF(@Id, 0), @Giro, @FechaFin)", mj_cat_giroindustrial);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_GiroIndustrial WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_GiroIndustrial> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GiroIndustrial>("SELECT * FROM Cat_GiroIndustrial ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_GiroIndustrial> listaFechaFinNoNula()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GiroIndustrial>("SELECT * FROM Cat_GiroIndustrial WHERE FechaFin IS NOT NULL ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_GiroIndustrial> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GiroIndustrial>("SELECT * FROM Cat_GiroIndustrial WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_GiroIndustrial> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GiroIndustrial>("SELECT * FROM Cat_GiroIndustrial ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_GiroIndustrial obtenerPorGiro(string giro)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_GiroIndustrial>("SELECT * FROM Cat_GiroIndustrial WHERE Giro = @giro", new { giro });
+            }
         }
 
         public MJ_Cat_GiroIndustrial obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_GiroIndustrial>("SELECT * FROM Cat_GiroIndustrial WHERE Id = @Id", new { Id });
+            }
         }
     }
 }

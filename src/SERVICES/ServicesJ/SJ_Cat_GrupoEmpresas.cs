@@ -12,52 +12,82 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_GrupoEmpresa mj_cat_grupoempresa)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_GrupoEmpresa SET Grupo = @Grupo WHERE Id = @Id", mj_cat_grupoempresa);
+            }
         }
 
         public void actualizarFechaFin(MJ_Cat_GrupoEmpresa mj_cat_grupoempresa)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_GrupoEmpresa SET FechaFin = @FechaFin WHERE Id = @Id", mj_cat_grupoempresa);
+            }
         }
 
         public void agregar(MJ_Cat_GrupoEmpresa mj_cat_grupoempresa)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_GrupoEmpresa (Id, Grupo, FechaFin) VALUES (NULLIF(@Id, 0), @Grupo, @FechaFin)", mj_cat_grupoempresa);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_GrupoEmpresa WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_GrupoEmpresa> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GrupoEmpresa>("SELECT * FROM Cat_GrupoEmpresa ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_GrupoEmpresa> listaFechaFinNoNula()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GrupoEmpresa>("SELECT * FROM Cat_GrupoEmpresa WHERE FechaFin IS NOT NULL ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_GrupoEmpresa> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GrupoEmpresa>("SELECT * FROM Cat_GrupoEmpresa WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_GrupoEmpresa> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_GrupoEmpresa>("SELECT * FROM Cat_GrupoEmpresa ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_GrupoEmpresa obtenerPorEmpresas(string grupo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_GrupoEmpresa>("SELECT * FROM Cat_GrupoEmpresa WHERE Grupo = @grupo", new { grupo });
+            }
         }
 
         public MJ_Cat_GrupoEmpresa obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_GrupoEmpresa>("SELECT * FROM Cat_GrupoEmpresa WHERE Id = @Id", new { Id });
+            }
         }
     }
 }

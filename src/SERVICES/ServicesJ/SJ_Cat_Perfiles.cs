@@ -12,37 +12,58 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Perfiles mj_cat_perfiles)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Perfiles SET Perfil = @Perfil WHERE IdPerfil = @IdPerfil", mj_cat_perfiles);
+            }
         }
 
         public void agregar(MJ_Cat_Perfiles mj_cat_perfiles)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Perfiles (IdPerfil, Perfil) VALUES (NULLIF(@IdPerfil, 0), @Perfil)", mj_cat_perfiles);
+            }
         }
 
         public void eliminarPoridPerfil(int idPerfil)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Perfiles WHERE IdPerfil = @idPerfil", new { idPerfil });
+            }
         }
 
         public List<MJ_Cat_Perfiles> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Perfiles>("SELECT * FROM Cat_Perfiles ORDER BY IdPerfil").ToList();
+            }
         }
 
         public List<MJ_Cat_Perfiles> listaPoridPerfil(int idPerfil)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Perfiles>("SELECT * FROM Cat_Perfiles WHERE IdPerfil = @idPerfil ORDER BY IdPerfil", new { idPerfil }).ToList();
+            }
         }
 
         public List<MJ_Cat_Perfiles> listaPoridPerfil(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Perfiles>("SELECT * FROM Cat_Perfiles ORDER BY IdPerfil LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_Perfiles obtenerPoridPerfil(int idPerfil)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Perfiles>("SELECT * FROM Cat_Perfiles WHERE IdPerfil = @idPerfil", new { idPerfil });
+            }
         }
     }
 }

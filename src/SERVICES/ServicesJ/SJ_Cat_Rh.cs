@@ -12,12 +12,18 @@ namespace SERVICES.ServicesJ
     {
         public void agregar(MJ_Cat_Rh mj_cat_rh)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Rh (Id, Nombre) VALUES (NULLIF(@Id, 0), @Nombre)", mj_cat_rh);
+            }
         }
 
         public List<MJ_Cat_Rh> listaCatRH()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Rh>("SELECT * FROM Cat_Rh ORDER BY Id").ToList();
+            }
         }
     }
 }

@@ -12,52 +12,82 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_TipoAprovechamiento mj_cat_tipoaprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_TipoAprovechamiento SET TipoAprovechamiento = @TipoAprovechamiento WHERE Id = @Id", mj_cat_tipoaprovechamiento);
+            }
         }
 
         public void actualizarFechaFin(MJ_Cat_TipoAprovechamiento mj_cat_tipoaprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_TipoAprovechamiento SET FechaFin = @FechaFin WHERE Id = @Id", mj_cat_tipoaprovechamiento);
+            }
         }
 
         public void agregar(MJ_Cat_TipoAprovechamiento mj_cat_tipoaprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_TipoAprovechamiento (Id, TipoAprovechamiento, FechaFin) VALUES (NULLIF(@Id, 0), @TipoAprovechamiento, @FechaFin)", mj_cat_tipoaprovechamiento);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_TipoAprovechamiento WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_TipoAprovechamiento> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_TipoAprovechamiento> listaFechaFinNoNula()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento WHERE FechaFin IS NOT NULL ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_TipoAprovechamiento> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_TipoAprovechamiento> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_TipoAprovechamiento obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento WHERE Id = @Id", new { Id });
+            }
         }
 
         public MJ_Cat_TipoAprovechamiento obtenerPorTipoAprovechamiento(string tipo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento WHERE TipoAprovechamiento = @tipo", new { tipo });
+            }
         }
     }
 }

@@ -12,47 +12,74 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_TipoMedidor mj_cat_tipomedidor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_TipoMedidor SET TipoMedidor = @TipoMedidor WHERE Id = @Id", mj_cat_tipomedidor);
+            }
         }
 
         public void actualizarFechaFin(MJ_Cat_TipoMedidor mj_cat_tipomedidor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_TipoMedidor SET FechaFin = @FechaFin WHERE Id = @Id", mj_cat_tipomedidor);
+            }
         }
 
         public void agregar(MJ_Cat_TipoMedidor mj_cat_tipomedidor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_TipoMedidor (Id, TipoMedidor, FechaFin) VALUES (NULLIF(@Id, 0), @TipoMedidor, @FechaFin)", mj_cat_tipomedidor);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_TipoMedidor WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_TipoMedidor> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoMedidor>("SELECT * FROM Cat_TipoMedidor ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_TipoMedidor> listaFechaFinNoNula()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoMedidor>("SELECT * FROM Cat_TipoMedidor WHERE FechaFin IS NOT NULL ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_TipoMedidor> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoMedidor>("SELECT * FROM Cat_TipoMedidor WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_TipoMedidor> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_TipoMedidor>("SELECT * FROM Cat_TipoMedidor ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_TipoMedidor obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_TipoMedidor>("SELECT * FROM Cat_TipoMedidor WHERE Id = @Id", new { Id });
+            }
         }
     }
 }

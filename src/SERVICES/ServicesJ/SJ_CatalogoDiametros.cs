@@ -12,42 +12,66 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_CatalogoDiametros mj_catalogodiametros)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE CatalogoDiametros SET Diametro = @Diametro WHERE Id = @Id", mj_catalogodiametros);
+            }
         }
 
         public void agregar(MJ_CatalogoDiametros mj_catalogodiametros)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO CatalogoDiametros (Id, Diametro) VALUES (NULLIF(@Id, 0), @Diametro)", mj_catalogodiametros);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM CatalogoDiametros WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_CatalogoDiametros> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_CatalogoDiametros>("SELECT * FROM CatalogoDiametros ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_CatalogoDiametros> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_CatalogoDiametros>("SELECT * FROM CatalogoDiametros WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_CatalogoDiametros> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_CatalogoDiametros>("SELECT * FROM CatalogoDiametros ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_CatalogoDiametros obtenerPorDiametro(string diametro)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_CatalogoDiametros>("SELECT * FROM CatalogoDiametros WHERE Diametro = @diametro", new { diametro });
+            }
         }
 
         public MJ_CatalogoDiametros obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_CatalogoDiametros>("SELECT * FROM CatalogoDiametros WHERE Id = @Id", new { Id });
+            }
         }
     }
 }
