@@ -192,6 +192,58 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- statuses, units of measure, title catalogue.
 -- ============================================================================================
 
+CREATE TABLE Cat_Supervisores (
+    Id               INTEGER PRIMARY KEY,
+    NombreSupervisor VARCHAR(150)
+);
+
+CREATE TABLE Cat_Unidad_Validadora_Administrativa (
+    Id                     INTEGER PRIMARY KEY,
+    NombreUnidadValidadora VARCHAR(150)
+);
+
+CREATE TABLE Cat_Validadores (
+    Id     INTEGER PRIMARY KEY,
+    Nombre VARCHAR(150)
+);
+
+CREATE TABLE DefinicionUsuarios (
+    IDUsuario INTEGER PRIMARY KEY,
+    UserName  VARCHAR(255)
+);
+
+-- Municipalities carry CveEdo, the text key of their state (Cat_Estados.CveEdo).
+CREATE TABLE Cat_Municipios (
+    IdMpio    INTEGER PRIMARY KEY,
+    CveEdo    VARCHAR(10),
+    Municipio VARCHAR(150)
+);
+
+CREATE TABLE Cat_Estatus (
+    ID_Estatus INTEGER PRIMARY KEY,
+    Estatus    VARCHAR(100)
+);
+
+-- Sustituciones: how many times the unit has been substituted.
+CREATE TABLE Cat_UnidadDeMedicion (
+    ID_UM            INTEGER PRIMARY KEY,
+    UnidadDeMedicion VARCHAR(100),
+    Sustituciones    INTEGER
+);
+
+-- The title catalogue: each title may be assigned to a provider.
+CREATE TABLE CatalogoTitulos (
+    IdTitulo     INTEGER PRIMARY KEY,
+    Titulo       VARCHAR(50),
+    IdPrestadora INTEGER
+);
+
+-- The titles a provider validates: those of the catalogue assigned to it.
+CREATE VIEW Cat_Titulos_Validar AS
+SELECT IdTitulo, Titulo AS Titulo_Validar, IdPrestadora
+FROM CatalogoTitulos
+WHERE IdPrestadora IS NOT NULL;
+
 -- ============================================================================================
 -- Titles and annexes.
 -- ============================================================================================

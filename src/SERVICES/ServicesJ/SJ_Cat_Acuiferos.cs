@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Acuiferos mj_cat_acuiferos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Acuiferos SET CveEdo = @CveEdo, Nom_acui = @Nom_acui WHERE Idacuifero = @Idacuifero", mj_cat_acuiferos);
+            }
         }
 
         public void agregar(MJ_Cat_Acuiferos mj_cat_acuiferos)
@@ -25,7 +28,10 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorIdAcuifero(int IdAcuifero)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Acuiferos WHERE Idacuifero = @IdAcuifero", new { IdAcuifero });
+            }
         }
 
         public List<MJ_Cat_Acuiferos> lista()
@@ -38,12 +44,18 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_Acuiferos> listaAcuiferoPorCveEdo(string IdEdo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Acuiferos>("SELECT * FROM Cat_Acuiferos WHERE CveEdo = @IdEdo ORDER BY Idacuifero", new { IdEdo }).ToList();
+            }
         }
 
         public MJ_Cat_Acuiferos obtenerPorIdAcuifero(int IdAcuifero)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Acuiferos>("SELECT * FROM Cat_Acuiferos WHERE Idacuifero = @IdAcuifero", new { IdAcuifero });
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_DirLocal mj_cat_dirlocal)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_DirLocal SET Idoc = @Idoc, DirLocal = @DirLocal WHERE IdDl = @IdDl", mj_cat_dirlocal);
+            }
         }
 
         public void agregar(MJ_Cat_DirLocal mj_cat_dirlocal)
@@ -25,7 +28,10 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorIdDl(int IdDl)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_DirLocal WHERE IdDl = @IdDl", new { IdDl });
+            }
         }
 
         public List<MJ_Cat_DirLocal> lista()
@@ -38,17 +44,26 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_DirLocal> listaPorIdDl(string IdDl)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_DirLocal>("SELECT * FROM Cat_DirLocal WHERE IdDl = @IdDl ORDER BY IdDl", new { IdDl }).ToList();
+            }
         }
 
         public List<MJ_Cat_DirLocal> listaPorIdDl(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_DirLocal>("SELECT * FROM Cat_DirLocal ORDER BY IdDl LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_DirLocal obtenerPorIdDl(int IdDl)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_DirLocal>("SELECT * FROM Cat_DirLocal WHERE IdDl = @IdDl", new { IdDl });
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Estados mj_cat_estados)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Estados SET CveEdo = @CveEdo, Estado = @Estado WHERE Idedo = @Idedo", mj_cat_estados);
+            }
         }
 
         public void agregar(MJ_Cat_Estados mj_cat_estados)
@@ -25,7 +28,10 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorIdEdo(int IdEdo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Estados WHERE Idedo = @IdEdo", new { IdEdo });
+            }
         }
 
         public List<MJ_Cat_Estados> lista()
@@ -38,7 +44,10 @@ namespace SERVICES.ServicesJ
 
         public MJ_Cat_Estados obtenerPorIdEdo(int IdEdo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Estados>("SELECT * FROM Cat_Estados WHERE Idedo = @IdEdo", new { IdEdo });
+            }
         }
     }
 }

@@ -12,27 +12,42 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Estatus mj_cat_estatus)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Estatus SET Estatus = @Estatus WHERE ID_Estatus = @ID_Estatus", mj_cat_estatus);
+            }
         }
 
         public void agregar(MJ_Cat_Estatus mj_cat_estatus)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Estatus (ID_Estatus, Estatus) VALUES (NULLIF(@ID_Estatus, 0), @Estatus)", mj_cat_estatus);
+            }
         }
 
         public void eliminarPorID_Estatus(int ID_Estatus)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Estatus WHERE ID_Estatus = @ID_Estatus", new { ID_Estatus });
+            }
         }
 
         public List<MJ_Cat_Estatus> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Estatus>("SELECT * FROM Cat_Estatus ORDER BY ID_Estatus").ToList();
+            }
         }
 
         public MJ_Cat_Estatus obtenerPorID_Estatus(int ID_Estatus)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Estatus>("SELECT * FROM Cat_Estatus WHERE ID_Estatus = @ID_Estatus", new { ID_Estatus });
+            }
         }
     }
 }

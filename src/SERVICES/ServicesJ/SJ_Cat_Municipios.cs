@@ -12,32 +12,50 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Municipios mj_cat_municipios)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Municipios SET CveEdo = @CveEdo, Municipio = @Municipio WHERE IdMpio = @IdMpio", mj_cat_municipios);
+            }
         }
 
         public void agregar(MJ_Cat_Municipios mj_cat_municipios)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Municipios (IdMpio, CveEdo, Municipio) VALUES (NULLIF(@IdMpio, 0), @CveEdo, @Municipio)", mj_cat_municipios);
+            }
         }
 
         public void eliminarPorIdMpio(int IdMpio)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Municipios WHERE IdMpio = @IdMpio", new { IdMpio });
+            }
         }
 
         public List<MJ_Cat_Municipios> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Municipios>("SELECT * FROM Cat_Municipios ORDER BY IdMpio").ToList();
+            }
         }
 
         public List<MJ_Cat_Municipios> listaPorCveEStado(string CveEStado)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Municipios>("SELECT * FROM Cat_Municipios WHERE CveEdo = @CveEStado ORDER BY IdMpio", new { CveEStado }).ToList();
+            }
         }
 
         public MJ_Cat_Municipios obtenerPorIdMpio(int IdMpio)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Municipios>("SELECT * FROM Cat_Municipios WHERE IdMpio = @IdMpio", new { IdMpio });
+            }
         }
     }
 }

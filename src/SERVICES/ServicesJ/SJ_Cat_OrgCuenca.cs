@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_OrgCuenca mj_cat_orgcuenca)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_OrgCuenca SET Id_Oc = @Id_Oc, CveEdo = @CveEdo, Nom_oc = @Nom_oc WHERE Idoc = @Idoc", mj_cat_orgcuenca);
+            }
         }
 
         public void agregar(MJ_Cat_OrgCuenca mj_cat_orgcuenca)
@@ -25,7 +28,10 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorIdOc(int IdOc)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_OrgCuenca WHERE Idoc = @IdOc", new { IdOc });
+            }
         }
 
         public List<MJ_Cat_OrgCuenca> lista()
@@ -38,27 +44,42 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_OrgCuenca> listaOrgCuencaporEstado(string IdEdo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_OrgCuenca>("SELECT * FROM Cat_OrgCuenca WHERE CveEdo = @IdEdo ORDER BY Idoc", new { IdEdo }).ToList();
+            }
         }
 
         public List<MJ_Cat_OrgCuenca> listaPorIdOc(int IdOc)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_OrgCuenca>("SELECT * FROM Cat_OrgCuenca WHERE Idoc = @IdOc ORDER BY Idoc", new { IdOc }).ToList();
+            }
         }
 
         public List<MJ_Cat_OrgCuenca> listaPorIdOc(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_OrgCuenca>("SELECT * FROM Cat_OrgCuenca ORDER BY Idoc LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_OrgCuenca obtenerPorId_Oc(int Id_Oc)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_OrgCuenca>("SELECT * FROM Cat_OrgCuenca WHERE Id_Oc = @Id_Oc", new { Id_Oc });
+            }
         }
 
         public MJ_Cat_OrgCuenca obtenerPorIdOc(int IdOc)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_OrgCuenca>("SELECT * FROM Cat_OrgCuenca WHERE Idoc = @IdOc", new { IdOc });
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_PrestadorasServicio mj_cat_prestadorasservicio)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_PrestadorasServicio SET NombrePrestadora = @NombrePrestadora WHERE Id = @Id", mj_cat_prestadorasservicio);
+            }
         }
 
         public void agregar(MJ_Cat_PrestadorasServicio mj_cat_prestadorasservicio)
@@ -25,7 +28,10 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_PrestadorasServicio WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_PrestadorasServicio> lista()
@@ -38,22 +44,34 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Cat_PrestadorasServicio> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_PrestadorasServicio>("SELECT * FROM Cat_PrestadorasServicio WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_PrestadorasServicio> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_PrestadorasServicio>("SELECT * FROM Cat_PrestadorasServicio ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_PrestadorasServicio obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_PrestadorasServicio>("SELECT * FROM Cat_PrestadorasServicio WHERE Id = @Id", new { Id });
+            }
         }
 
         public MJ_Cat_PrestadorasServicio obtenerPorNombrePrestadora(string nombrePrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_PrestadorasServicio>("SELECT * FROM Cat_PrestadorasServicio WHERE NombrePrestadora = @nombrePrestadora", new { nombrePrestadora });
+            }
         }
     }
 }

@@ -12,42 +12,66 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Supervisores mj_cat_supervisores)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Supervisores SET NombreSupervisor = @NombreSupervisor WHERE Id = @Id", mj_cat_supervisores);
+            }
         }
 
         public void agregar(MJ_Cat_Supervisores mj_cat_supervisores)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Supervisores (Id, NombreSupervisor) VALUES (NULLIF(@Id, 0), @NombreSupervisor)", mj_cat_supervisores);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Supervisores WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_Supervisores> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Supervisores>("SELECT * FROM Cat_Supervisores ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_Supervisores> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Supervisores>("SELECT * FROM Cat_Supervisores WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_Supervisores> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Supervisores>("SELECT * FROM Cat_Supervisores ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_Supervisores obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Supervisores>("SELECT * FROM Cat_Supervisores WHERE Id = @Id", new { Id });
+            }
         }
 
         public MJ_Cat_Supervisores obtenerPorNombreSupervisor(string nombreSupervisor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Supervisores>("SELECT * FROM Cat_Supervisores WHERE NombreSupervisor = @nombreSupervisor", new { nombreSupervisor });
+            }
         }
     }
 }

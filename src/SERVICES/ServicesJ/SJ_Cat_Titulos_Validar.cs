@@ -12,12 +12,18 @@ namespace SERVICES.ServicesJ
     {
         public List<MJ_Cat_Titulos_Validar> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Titulos_Validar>("SELECT * FROM Cat_Titulos_Validar ORDER BY IdTitulo").ToList();
+            }
         }
 
         public MJ_Cat_Titulos_Validar obtenerTituloValidar(string Titulo_Validar, int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Titulos_Validar>("SELECT * FROM Cat_Titulos_Validar WHERE Titulo_Validar = @Titulo_Validar AND IdPrestadora = @idPrestadora", new { Titulo_Validar, idPrestadora });
+            }
         }
     }
 }

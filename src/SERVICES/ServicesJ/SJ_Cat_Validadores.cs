@@ -12,42 +12,66 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Cat_Validadores mj_cat_validadores)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Cat_Validadores SET Nombre = @Nombre WHERE Id = @Id", mj_cat_validadores);
+            }
         }
 
         public void agregar(MJ_Cat_Validadores mj_cat_validadores)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Cat_Validadores (Id, Nombre) VALUES (NULLIF(@Id, 0), @Nombre)", mj_cat_validadores);
+            }
         }
 
         public void eliminarPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Cat_Validadores WHERE Id = @Id", new { Id });
+            }
         }
 
         public List<MJ_Cat_Validadores> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Validadores>("SELECT * FROM Cat_Validadores ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_Cat_Validadores> listaPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Validadores>("SELECT * FROM Cat_Validadores WHERE Id = @Id ORDER BY Id", new { Id }).ToList();
+            }
         }
 
         public List<MJ_Cat_Validadores> listaPorId(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Cat_Validadores>("SELECT * FROM Cat_Validadores ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_Cat_Validadores obtenerIdPorNombre(string nombre)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Validadores>("SELECT * FROM Cat_Validadores WHERE Nombre = @nombre", new { nombre });
+            }
         }
 
         public MJ_Cat_Validadores obtenerPorId(int Id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Cat_Validadores>("SELECT * FROM Cat_Validadores WHERE Id = @Id", new { Id });
+            }
         }
     }
 }

@@ -12,27 +12,42 @@ namespace SERVICES.ServicesJ
     {
         public void actualizarAsignacionTitulosPrestadoras(MJ_CatalogoTitulos mj_catalogotitulos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE CatalogoTitulos SET IdPrestadora = @IdPrestadora WHERE IdTitulo = @IdTitulo", mj_catalogotitulos);
+            }
         }
 
         public void agregar(MJ_CatalogoTitulos mj_catalogotitulos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO CatalogoTitulos (IdTitulo, Titulo, IdPrestadora) VALUES (NULLIF(@IdTitulo, 0), @Titulo, @IdPrestadora)", mj_catalogotitulos);
+            }
         }
 
         public List<MJ_CatalogoTitulos> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_CatalogoTitulos>("SELECT * FROM CatalogoTitulos ORDER BY IdTitulo").ToList();
+            }
         }
 
         public List<MJ_CatalogoTitulos> listaCatalogoTitulosPorPrestadora(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_CatalogoTitulos>("SELECT * FROM CatalogoTitulos WHERE IdPrestadora = @idPrestadora ORDER BY IdTitulo", new { idPrestadora }).ToList();
+            }
         }
 
         public MJ_CatalogoTitulos obtenerPorIdTitulo(int IdTitulo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_CatalogoTitulos>("SELECT * FROM CatalogoTitulos WHERE IdTitulo = @IdTitulo", new { IdTitulo });
+            }
         }
     }
 }

@@ -12,42 +12,66 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_DefinicionUsuarios mj_definicionusuarios)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE DefinicionUsuarios SET UserName = @UserName WHERE IDUsuario = @IDUsuario", mj_definicionusuarios);
+            }
         }
 
         public void agregar(MJ_DefinicionUsuarios mj_definicionusuarios)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO DefinicionUsuarios (IDUsuario, UserName) VALUES (NULLIF(@IDUsuario, 0), @UserName)", mj_definicionusuarios);
+            }
         }
 
         public void eliminarPorIDUsuario(int IDUsuario)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM DefinicionUsuarios WHERE IDUsuario = @IDUsuario", new { IDUsuario });
+            }
         }
 
         public List<MJ_DefinicionUsuarios> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_DefinicionUsuarios>("SELECT * FROM DefinicionUsuarios ORDER BY IDUsuario").ToList();
+            }
         }
 
         public List<MJ_DefinicionUsuarios> listaPorIDUsuario(int IDUsuario)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_DefinicionUsuarios>("SELECT * FROM DefinicionUsuarios WHERE IDUsuario = @IDUsuario ORDER BY IDUsuario", new { IDUsuario }).ToList();
+            }
         }
 
         public List<MJ_DefinicionUsuarios> listaPorIDUsuario(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_DefinicionUsuarios>("SELECT * FROM DefinicionUsuarios ORDER BY IDUsuario LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public MJ_DefinicionUsuarios obtenerPorIDUsuario(int IDUsuario)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_DefinicionUsuarios>("SELECT * FROM DefinicionUsuarios WHERE IDUsuario = @IDUsuario", new { IDUsuario });
+            }
         }
 
         public MJ_DefinicionUsuarios obtenerPorNombreUsuario(string UserName)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_DefinicionUsuarios>("SELECT * FROM DefinicionUsuarios WHERE UserName = @UserName", new { UserName });
+            }
         }
     }
 }
