@@ -76,12 +76,21 @@ CREATE TABLE Cat_PrestadorasServicio (
 );
 
 -- Titles of concession. U_A is the concession holder.
+-- Estatus: 1 ready for review, 2 validated by the UVA, 3 rejected by the UVA, 4 loaded.
+-- Id_Validador_Asignacion is the validator assigned; TituloValidacion the title's text as the
+-- UVA validated it; IdTituloSustituido the title that this one replaces.
 CREATE TABLE Master_Titilos (
-    IdTitulo     INTEGER PRIMARY KEY,
-    Titulo       VARCHAR(50),
-    U_A          VARCHAR(200),
-    Estatus      INTEGER,
-    IdPrestadora INTEGER
+    IdTitulo                INTEGER PRIMARY KEY,
+    Titulo                  VARCHAR(50),
+    U_A                     VARCHAR(200),
+    Estatus                 INTEGER,
+    IdPrestadora            INTEGER,
+    Determinante            VARCHAR(50),
+    RFC                     VARCHAR(13),
+    TituloValidacion        VARCHAR(50),
+    Id_Validador_Asignacion INTEGER,
+    ValidacionSupervisor    INTEGER,
+    IdTituloSustituido      INTEGER
 );
 
 -- Data loggers; Estatus 'A' is active.
@@ -195,6 +204,39 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- ============================================================================================
 -- Titles and annexes.
 -- ============================================================================================
+
+-- Annexes of a title. Estatus: 1 ready for review, 2 validated by the UVA, 3 removed (soft
+-- delete), 4 loaded in Calnoria with its Id_Prestadora. Id_Validador_Asignacion is the validator
+-- assigned; IdAnexoSustituido the annex that this one replaces.
+CREATE TABLE Master_Anexos (
+    IdAnexo                 INTEGER PRIMARY KEY,
+    IdTitulo                INTEGER NOT NULL,
+    Det_Anexo               VARCHAR(50),
+    Estatus                 INTEGER,
+    Id_Prestadora           INTEGER,
+    Comprimido              INTEGER NOT NULL DEFAULT 0,
+    Id_Validador_Asignacion INTEGER,
+    ValidacionSupervisor    INTEGER,
+    IdAnexoSustituido       INTEGER
+);
+
+-- Links an exploitation to an annex.
+CREATE TABLE Master_Aprov_Anexos (
+    IdAprovAnexo           INTEGER PRIMARY KEY,
+    IdAprovechamiento      INTEGER,
+    IdAnexo                INTEGER,
+    IdAprovAnexoSustituido INTEGER
+);
+
+-- What a validator sees of the titles and annexes assigned to him.
+CREATE VIEW VW_VALIDACION_TITULOS AS
+SELECT IdTitulo, Titulo, U_A, Estatus, TituloValidacion, Id_Validador_Asignacion
+FROM Master_Titilos;
+
+CREATE VIEW VW_VALIDACION_ANEXOS AS
+SELECT a.IdAnexo, a.IdTitulo, t.Titulo, a.Det_Anexo, a.Estatus, a.Id_Validador_Asignacion
+FROM Master_Anexos a
+LEFT JOIN Master_Titilos t ON t.IdTitulo = a.IdTitulo;
 
 -- ============================================================================================
 -- Exploitations, measuring units, data loggers and installations.

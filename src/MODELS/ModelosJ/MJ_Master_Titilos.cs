@@ -9,5 +9,11 @@ namespace MODELS.ModelosJ
         public string U_A { get; set; }
         public int? Estatus { get; set; }
         public int? IdPrestadora { get; set; }
+        public string Determinante { get; set; }
+        public string RFC { get; set; }
+        public string TituloValidacion { get; set; }
+        public int? Id_Validador_Asignacion { get; set; }
+        public int? ValidacionSupervisor { get; set; }
+        public int? IdTituloSustituido { get; set; }
     }
 }
