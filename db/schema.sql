@@ -215,3 +215,44 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- ============================================================================================
 -- Reports, smart search, access log.
 -- ============================================================================================
+
+-- Meter register annex (V186): every meter with the exploitation and title of its unit.
+CREATE VIEW Vw_Padron_Medidores_Anexo AS
+SELECT m.ID_Medidor, m.Serie_medidor, m.IdPrestadora, a.Id_Aprovechamiento, t.Titulo
+FROM Master_Medidores m
+LEFT JOIN Master_UnidadMedicion u ON u.Id_medidor = m.ID_Medidor
+LEFT JOIN Master_Aprovechamientos a ON a.Idum = u.Idum
+LEFT JOIN Master_Titilos t ON t.IdTitulo = a.IdTitulo;
+
+-- V188: the active exploitations (detail) and their count for each provider, basin body and
+-- local office.
+CREATE VIEW VW_V188_Detalle AS
+SELECT IdAprovechamiento, Id_aprovechamiento, Idprestadora AS IdPrestadora, Idoc, IdDl
+FROM VW_DATOSGENERALES_ACTIVOS;
+
+CREATE VIEW VW_V188 AS
+SELECT IdPrestadora, Idoc, IdDl, COUNT(*) AS Aprovechamientos
+FROM VW_V188_Detalle
+GROUP BY IdPrestadora, Idoc, IdDl;
+
+-- REPDA (the CNA's public register of water rights) and the access log: no job writes them.
+CREATE TABLE REPDA_CNA (
+    Titulo  VARCHAR(50),
+    U_A     VARCHAR(200),
+    Volumen REAL
+);
+
+CREATE TABLE BitacoraAccesos (
+    Usuario VARCHAR(100),
+    Fecha   DATETIME
+);
+
+-- History of the general data: which unit, meter and logger an exploitation had, and when.
+CREATE TABLE General_Historicos (
+    IdHistorico       INTEGER PRIMARY KEY,
+    IdAprovechamiento INTEGER,
+    Idum              INTEGER,
+    IdMedidor         INTEGER,
+    Id_logs           INTEGER,
+    Fecha             DATETIME
+);

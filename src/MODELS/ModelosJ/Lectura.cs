@@ -4,5 +4,8 @@ namespace MODELS.ModelosJ
 {
     public class Lectura
     {
+        public string Serie_medidor { get; set; }
+        public DateTime Fecha_hora { get; set; }
+        public int? Valor { get; set; }
     }
 }

@@ -4,5 +4,9 @@ namespace MODELS.ModelosJ
 {
     public class MJ_ReporteCambioMedidor
     {
+        public int IdMantenimiento { get; set; }
+        public int Idum { get; set; }
+        public int? IdPrestadora { get; set; }
+        public DateTime Fechamantenimiento { get; set; }
     }
 }

@@ -4,5 +4,10 @@ namespace MODELS.ModelosJ
 {
     public class MJ_VolumenConsumido
     {
+        public string Id_aprovechamiento { get; set; }
+        public int? IdPrestadora { get; set; }
+        public DateTime Fecha_hora { get; set; }
+        public int? Volumen { get; set; }
+        public string Color { get; set; }
     }
 }

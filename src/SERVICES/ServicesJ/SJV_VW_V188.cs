@@ -12,22 +12,34 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V188> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188>("SELECT IdPrestadora, Idoc, IdDl, Aprovechamientos FROM VW_V188 ORDER BY IdPrestadora, Idoc, IdDl").ToList();
+            }
         }
 
         public List<MJV_V188> listaporIdDL(int IdDL)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188>("SELECT IdPrestadora, Idoc, IdDl, Aprovechamientos FROM VW_V188 WHERE IdDl = @IdDL ORDER BY IdPrestadora, Idoc, IdDl", new { IdDL }).ToList();
+            }
         }
 
         public List<MJV_V188> listaporIdOC(int IdOC)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188>("SELECT IdPrestadora, Idoc, IdDl, Aprovechamientos FROM VW_V188 WHERE Idoc = @IdOC ORDER BY IdPrestadora, Idoc, IdDl", new { IdOC }).ToList();
+            }
         }
 
         public List<MJV_V188> listaporIdPrestadora(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188>("SELECT IdPrestadora, Idoc, IdDl, Aprovechamientos FROM VW_V188 WHERE IdPrestadora = @idPrestadora ORDER BY IdPrestadora, Idoc, IdDl", new { idPrestadora }).ToList();
+            }
         }
     }
 }

@@ -12,22 +12,34 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V188_Detalle> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188_Detalle>("SELECT IdAprovechamiento, Id_aprovechamiento, IdPrestadora, Idoc, IdDl FROM VW_V188_Detalle ORDER BY IdAprovechamiento").ToList();
+            }
         }
 
         public List<MJV_V188_Detalle> listaporIdDL(int IdDL)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188_Detalle>("SELECT IdAprovechamiento, Id_aprovechamiento, IdPrestadora, Idoc, IdDl FROM VW_V188_Detalle WHERE IdDl = @IdDL ORDER BY IdAprovechamiento", new { IdDL }).ToList();
+            }
         }
 
         public List<MJV_V188_Detalle> listaporIdOC(int IdOC)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188_Detalle>("SELECT IdAprovechamiento, Id_aprovechamiento, IdPrestadora, Idoc, IdDl FROM VW_V188_Detalle WHERE Idoc = @IdOC ORDER BY IdAprovechamiento", new { IdOC }).ToList();
+            }
         }
 
         public List<MJV_V188_Detalle> listaporIdPrestadora(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V188_Detalle>("SELECT IdAprovechamiento, Id_aprovechamiento, IdPrestadora, Idoc, IdDl FROM VW_V188_Detalle WHERE IdPrestadora = @idPrestadora ORDER BY IdAprovechamiento", new { idPrestadora }).ToList();
+            }
         }
     }
 }

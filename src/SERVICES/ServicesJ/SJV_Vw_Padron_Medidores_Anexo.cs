@@ -12,12 +12,18 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_Vw_Padron_Medidores_Anexo> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_Vw_Padron_Medidores_Anexo>("SELECT ID_Medidor, Serie_medidor, IdPrestadora, Id_Aprovechamiento, Titulo FROM Vw_Padron_Medidores_Anexo ORDER BY ID_Medidor").ToList();
+            }
         }
 
         public List<MJV_Vw_Padron_Medidores_Anexo> listaPorIdPrestadora(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_Vw_Padron_Medidores_Anexo>("SELECT ID_Medidor, Serie_medidor, IdPrestadora, Id_Aprovechamiento, Titulo FROM Vw_Padron_Medidores_Anexo WHERE IdPrestadora = @idPrestadora ORDER BY ID_Medidor", new { idPrestadora }).ToList();
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJ_BitacoraAccesos> CargaGrid(DateTime Date, DateTime Date2)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_BitacoraAccesos>("SELECT Usuario, Fecha FROM BitacoraAccesos WHERE date(Fecha) BETWEEN date(@Date) AND date(@Date2) ORDER BY Fecha", new { Date, Date2 }).ToList();
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<Lectura> ObtenerConsumos(string medidor)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<Lectura>("SELECT Serie_medidor, Fecha_hora, Lectura - LAG(Lectura) OVER (ORDER BY Fecha_hora) AS Valor FROM VW_LecturasPorAprovechamiento WHERE Serie_medidor = @medidor ORDER BY Fecha_hora", new { medidor }).ToList();
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJ_REPDA_CNA> ListaRepdaCNA()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_REPDA_CNA>("SELECT Titulo, U_A, Volumen FROM REPDA_CNA ORDER BY Titulo").ToList();
+            }
         }
     }
 }

@@ -12,12 +12,18 @@ namespace SERVICES.ServicesJ
     {
         public List<MJ_ReporteCambioTarjeta> CargaReporte(DateTime FechaInicial, DateTime FechaFinal, int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_ReporteCambioTarjeta>("SELECT IdMantenimiento, m.Idum, u.IdPrestadora, Fechamantenimiento FROM Master_Mantenimiento m JOIN Master_UnidadMedicion u ON u.Idum = m.Idum WHERE Tipo_evento = 2 AND date(Fechamantenimiento) BETWEEN date(@FechaInicial) AND date(@FechaFinal) AND u.IdPrestadora = @idPrestadora ORDER BY Fechamantenimiento, IdMantenimiento", new { FechaInicial, FechaFinal, idPrestadora }).ToList();
+            }
         }
 
         public List<MJ_ReporteCambioTarjeta> CargarReporteSuperusuario(DateTime FechaInicial, DateTime FechaFinal)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_ReporteCambioTarjeta>("SELECT IdMantenimiento, m.Idum, u.IdPrestadora, Fechamantenimiento FROM Master_Mantenimiento m JOIN Master_UnidadMedicion u ON u.Idum = m.Idum WHERE Tipo_evento = 2 AND date(Fechamantenimiento) BETWEEN date(@FechaInicial) AND date(@FechaFinal) ORDER BY Fechamantenimiento, IdMantenimiento", new { FechaInicial, FechaFinal }).ToList();
+            }
         }
     }
 }
