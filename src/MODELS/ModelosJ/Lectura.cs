@@ -6,6 +6,6 @@ namespace MODELS.ModelosJ
     {
         public string Serie_medidor { get; set; }
         public DateTime Fecha_hora { get; set; }
-        public int? Valor { get; set; }
+        public long? Valor { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace MODELS.ModelosJ
         public string Id_aprovechamiento { get; set; }
         public int? IdPrestadora { get; set; }
         public DateTime Fecha_hora { get; set; }
-        public int? Volumen { get; set; }
+        public long? Volumen { get; set; }
         public string Color { get; set; }
     }
 }
