@@ -208,6 +208,34 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- Readings, consumption, failures and intrusions.
 -- ============================================================================================
 
+-- The logger of each measuring unit.
+CREATE VIEW VW_IdlogIdum AS
+SELECT Idum, Id_logs AS Idlog FROM Master_UnidadMedicion;
+
+-- Intrusion alarms (Tipo 'I') with the title and provider of the logger's active exploitation.
+CREATE VIEW v_IntrusionesTituloPrestadora AS
+SELECT al.Id_Logs, al.Fecha, d.IdTitulo, d.Idprestadora AS IdPrestadora
+FROM Alarmas al
+JOIN VW_DATOSGENERALES_ACTIVOS d ON d.Id_logs = al.Id_Logs
+WHERE al.Tipo = 'I';
+
+-- Active exploitations by basin body, aquifer and state: their logger, coordinates and the last
+-- meter change (maintenance Tipo_evento 1) of their unit, NULL when the meter was never changed.
+CREATE VIEW VW_AprovechamientosPorOC AS
+SELECT d.Idoc, d.Id_logs AS Id_Logs, d.Lat, d.Lon,
+       (SELECT MAX(m.IdMantenimiento) FROM Master_Mantenimiento m WHERE m.Idum = d.Idum AND m.Tipo_evento = 1) AS Idcambio
+FROM VW_DATOSGENERALES_ACTIVOS d;
+
+CREATE VIEW vw_AprovechamientosPorAcuifero AS
+SELECT d.Idacuifero, d.Id_logs, d.Lat, d.Lon,
+       (SELECT MAX(m.IdMantenimiento) FROM Master_Mantenimiento m WHERE m.Idum = d.Idum AND m.Tipo_evento = 1) AS IDCambio
+FROM VW_DATOSGENERALES_ACTIVOS d;
+
+CREATE VIEW vw_AprovechamientosPorEstado AS
+SELECT d.Idedo, d.Id_logs, d.Lat, d.Lon,
+       (SELECT MAX(m.IdMantenimiento) FROM Master_Mantenimiento m WHERE m.Idum = d.Idum AND m.Tipo_evento = 1) AS IDCambio
+FROM VW_DATOSGENERALES_ACTIVOS d;
+
 -- ============================================================================================
 -- Failure follow-up, forecast, monthly incidents, installed meters.
 -- ============================================================================================

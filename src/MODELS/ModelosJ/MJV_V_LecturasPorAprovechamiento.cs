@@ -14,5 +14,11 @@ namespace MODELS.ModelosJ
         public string Nom_acui { get; set; }
         public string Nom_oc { get; set; }
         public string Serie_medidor { get; set; }
+        public int? IdMedidor { get; set; }
+        public int? IdAprovechamiento { get; set; }
+        public string Id_aprovechamiento { get; set; }
+        public int? IdGiro { get; set; }
+        public int? IdGrupo { get; set; }
+        public int? IdTipoUso { get; set; }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V_AprovechamientosPorOC> listaPorIdOc(int idoc)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_AprovechamientosPorOC>("SELECT * FROM VW_AprovechamientosPorOC WHERE Idoc = @idoc ORDER BY Id_Logs", new { idoc }).ToList();
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public MJV_V_IdlogIdum obtenerPorIdum(int idum)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJV_V_IdlogIdum>("SELECT * FROM VW_IdlogIdum WHERE Idum = @idum", new { idum });
+            }
         }
     }
 }

@@ -12,12 +12,18 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V_IntrusionesTituloPrestadora> listaPorPrestadoraEntreFechas(int? idPrestadora, DateTime fecha, DateTime fechaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_IntrusionesTituloPrestadora>("SELECT * FROM v_IntrusionesTituloPrestadora WHERE IdPrestadora = @idPrestadora AND datetime(Fecha) >= datetime(@fecha) AND datetime(Fecha) < datetime(@fechaFin) ORDER BY Fecha, Id_Logs", new { idPrestadora, fecha, fechaFin }).ToList();
+            }
         }
 
         public List<MJV_V_IntrusionesTituloPrestadora> listaPorTituloEntreFechas(int idTitulo, DateTime fecha, DateTime fechaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_IntrusionesTituloPrestadora>("SELECT * FROM v_IntrusionesTituloPrestadora WHERE IdTitulo = @idTitulo AND datetime(Fecha) >= datetime(@fecha) AND datetime(Fecha) < datetime(@fechaFin) ORDER BY Fecha, Id_Logs", new { idTitulo, fecha, fechaFin }).ToList();
+            }
         }
     }
 }

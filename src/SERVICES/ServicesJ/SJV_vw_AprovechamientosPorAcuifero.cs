@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V_AprovechamientosPorAcuifero> listaPorAcuifero(int idacuifero)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_AprovechamientosPorAcuifero>("SELECT * FROM vw_AprovechamientosPorAcuifero WHERE Idacuifero = @idacuifero ORDER BY Id_logs", new { idacuifero }).ToList();
+            }
         }
     }
 }

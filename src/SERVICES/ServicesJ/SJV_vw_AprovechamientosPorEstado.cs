@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V_AprovechamientosPorEstado> listaPorEstado(int idEdo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_AprovechamientosPorEstado>("SELECT * FROM vw_AprovechamientosPorEstado WHERE Idedo = @idEdo ORDER BY Id_logs", new { idEdo }).ToList();
+            }
         }
     }
 }

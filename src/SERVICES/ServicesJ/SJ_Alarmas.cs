@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public List<MJ_Alarmas> listaPorTipoFecha(string tipo, DateTime fecha)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Alarmas>("SELECT * FROM Alarmas WHERE Tipo = @tipo AND date(Fecha) = date(@fecha) ORDER BY Fecha, Id_Logs", new { tipo, fecha }).ToList();
+            }
         }
     }
 }
