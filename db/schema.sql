@@ -222,19 +222,22 @@ WHERE al.Tipo = 'I';
 -- Active exploitations by basin body, aquifer and state: their logger, coordinates and the last
 -- meter change (maintenance Tipo_evento 1) of their unit, NULL when the meter was never changed.
 CREATE VIEW VW_AprovechamientosPorOC AS
-SELECT d.Idoc, d.Id_logs AS Id_Logs, d.Lat, d.Lon,
-       (SELECT MAX(m.IdMantenimiento) FROM Master_Mantenimiento m WHERE m.Idum = d.Idum AND m.Tipo_evento = 1) AS Idcambio
-FROM VW_DATOSGENERALES_ACTIVOS d;
+SELECT d.Idoc, d.Id_logs AS Id_Logs, d.Lat, d.Lon, m.IdMantenimiento AS Idcambio
+FROM VW_DATOSGENERALES_ACTIVOS d
+LEFT JOIN Master_Mantenimiento m ON m.IdMantenimiento =
+    (SELECT MAX(x.IdMantenimiento) FROM Master_Mantenimiento x WHERE x.Idum = d.Idum AND x.Tipo_evento = 1);
 
 CREATE VIEW vw_AprovechamientosPorAcuifero AS
-SELECT d.Idacuifero, d.Id_logs, d.Lat, d.Lon,
-       (SELECT MAX(m.IdMantenimiento) FROM Master_Mantenimiento m WHERE m.Idum = d.Idum AND m.Tipo_evento = 1) AS IDCambio
-FROM VW_DATOSGENERALES_ACTIVOS d;
+SELECT d.Idacuifero, d.Id_logs, d.Lat, d.Lon, m.IdMantenimiento AS IDCambio
+FROM VW_DATOSGENERALES_ACTIVOS d
+LEFT JOIN Master_Mantenimiento m ON m.IdMantenimiento =
+    (SELECT MAX(x.IdMantenimiento) FROM Master_Mantenimiento x WHERE x.Idum = d.Idum AND x.Tipo_evento = 1);
 
 CREATE VIEW vw_AprovechamientosPorEstado AS
-SELECT d.Idedo, d.Id_logs, d.Lat, d.Lon,
-       (SELECT MAX(m.IdMantenimiento) FROM Master_Mantenimiento m WHERE m.Idum = d.Idum AND m.Tipo_evento = 1) AS IDCambio
-FROM VW_DATOSGENERALES_ACTIVOS d;
+SELECT d.Idedo, d.Id_logs, d.Lat, d.Lon, m.IdMantenimiento AS IDCambio
+FROM VW_DATOSGENERALES_ACTIVOS d
+LEFT JOIN Master_Mantenimiento m ON m.IdMantenimiento =
+    (SELECT MAX(x.IdMantenimiento) FROM Master_Mantenimiento x WHERE x.Idum = d.Idum AND x.Tipo_evento = 1);
 
 -- ============================================================================================
 -- Failure follow-up, forecast, monthly incidents, installed meters.
