@@ -212,6 +212,37 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- Failure follow-up, forecast, monthly incidents, installed meters.
 -- ============================================================================================
 
+-- Clarifications of failures (a day without a reading of a measuring unit): no job writes them.
+CREATE TABLE AclaracionFallas (
+    IdAclaracion INTEGER PRIMARY KEY,
+    Idum         INTEGER NOT NULL,
+    Fecha        DATETIME NOT NULL,
+    Aclaracion   VARCHAR(500)
+);
+
+-- Each clarified failure with the meter and provider of its unit and the basin body and local
+-- office of its exploitation.
+CREATE VIEW V_SeguimientoDeFallas AS
+SELECT f.Idum, f.Fecha, f.Aclaracion, m.Serie_medidor, p.NombrePrestadora,
+       a.Idoc, oc.Nom_oc, a.IdDl, dl.DirLocal
+FROM AclaracionFallas f
+JOIN Master_UnidadMedicion u ON u.Idum = f.Idum
+LEFT JOIN Master_Medidores m ON m.ID_Medidor = u.Id_medidor
+LEFT JOIN Cat_PrestadorasServicio p ON p.Id = u.IdPrestadora
+LEFT JOIN Master_Aprovechamientos a ON a.Idum = f.Idum
+LEFT JOIN Cat_OrgCuenca oc ON oc.Idoc = a.Idoc
+LEFT JOIN Cat_DirLocal dl ON dl.IdDl = a.IdDl;
+
+-- Installed meters: each meter that a measuring unit holds, with its logger, provider and the
+-- basin body and local office of the unit's exploitation.
+CREATE VIEW V_MedidoresInstalados AS
+SELECT m.ID_Medidor, m.Serie_medidor, m.ID_Estatus, m.IdPrestadora, p.NombrePrestadora, u.Id_logs,
+       a.Idoc, a.IdDl
+FROM Master_Medidores m
+JOIN Master_UnidadMedicion u ON u.Id_medidor = m.ID_Medidor
+LEFT JOIN Cat_PrestadorasServicio p ON p.Id = m.IdPrestadora
+LEFT JOIN Master_Aprovechamientos a ON a.Idum = u.Idum;
+
 -- ============================================================================================
 -- Reports, smart search, access log.
 -- ============================================================================================

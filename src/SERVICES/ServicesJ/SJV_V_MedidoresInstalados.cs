@@ -12,42 +12,67 @@ namespace SERVICES.ServicesJ
     {
         public List<MJV_V_MedidoresInstalados> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstalados>("SELECT * FROM V_MedidoresInstalados ORDER BY ID_Medidor").ToList();
+            }
         }
 
         public List<MJV_V_MedidoresInstalados> listaActivos()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstalados>("SELECT * FROM V_MedidoresInstalados WHERE ID_Estatus = 1 ORDER BY ID_Medidor").ToList();
+            }
         }
 
+        // The NMX lists hold the installed meters whose unit has a logger to send their readings.
         public List<MJV_V_MedidoresInstaladosNMX> listaNMX()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE Id_logs IS NOT NULL ORDER BY ID_Medidor").ToList();
+            }
         }
 
         public List<MJV_V_MedidoresInstaladosNMX> listaPorIdDL(int IdDL)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE IdDl = @IdDL ORDER BY ID_Medidor", new { IdDL }).ToList();
+            }
         }
 
         public List<MJV_V_MedidoresInstaladosNMX> listaPorIdOC(int IdOC)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE Idoc = @IdOC ORDER BY ID_Medidor", new { IdOC }).ToList();
+            }
         }
 
         public List<MJV_V_MedidoresInstaladosNMX> listaPorPrestadora(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE IdPrestadora = @idPrestadora ORDER BY ID_Medidor", new { idPrestadora }).ToList();
+            }
         }
 
         public List<MJV_V_MedidoresInstaladosNMX> listaPorPrestadoraActivos(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE IdPrestadora = @idPrestadora AND ID_Estatus = 1 ORDER BY ID_Medidor", new { idPrestadora }).ToList();
+            }
         }
 
         public List<MJV_V_MedidoresInstaladosNMX> listaPorPrestadoraNMX(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE IdPrestadora = @idPrestadora AND Id_logs IS NOT NULL ORDER BY ID_Medidor", new { idPrestadora }).ToList();
+            }
         }
     }
 }
