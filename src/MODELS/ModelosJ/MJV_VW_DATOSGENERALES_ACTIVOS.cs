@@ -15,5 +15,10 @@ namespace MODELS.ModelosJ
         public string Serie_medidor { get; set; }
         public int? Idoc { get; set; }
         public int? IdDl { get; set; }
+        public string Nom_oc { get; set; }
+        public int? Idacuifero { get; set; }
+        public string Nom_acui { get; set; }
+        public int? Idedo { get; set; }
+        public string Estado { get; set; }
     }
 }
