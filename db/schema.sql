@@ -90,12 +90,14 @@ CREATE TABLE Master_Ilogs (
     Estatus VARCHAR(1)
 );
 
--- Meters; ID_Estatus 1 is active.
+-- Meters; ID_Estatus 1 is active. A meter that replaces another names it and the date.
 CREATE TABLE Master_Medidores (
-    ID_Medidor    INTEGER PRIMARY KEY,
-    Serie_medidor VARCHAR(50),
-    ID_Estatus    INTEGER,
-    IdPrestadora  INTEGER
+    ID_Medidor          INTEGER PRIMARY KEY,
+    Serie_medidor       VARCHAR(50),
+    ID_Estatus          INTEGER,
+    IdPrestadora        INTEGER,
+    IdMedidorSustituido INTEGER,
+    FechaSustitucion    DATETIME
 );
 
 -- A measuring unit joins one meter and one logger to a provider.
@@ -203,6 +205,32 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- ============================================================================================
 -- Meters, Medusa and NMX meters, maintenance.
 -- ============================================================================================
+
+-- Medusa meters: the same columns as Master_Medidores; a measuring unit points at them by
+-- Id_medidor too.
+CREATE TABLE Master_MedidoresMedusa (
+    ID_Medidor          INTEGER PRIMARY KEY,
+    Serie_medidor       VARCHAR(50),
+    ID_Estatus          INTEGER,
+    IdPrestadora        INTEGER,
+    IdMedidorSustituido INTEGER,
+    FechaSustitucion    DATETIME
+);
+
+-- NMX meters carry their own logger id; a measuring unit points at them by Id_logs.
+CREATE TABLE MedidoresNMX (
+    Id             INTEGER PRIMARY KEY,
+    IdLog          INTEGER NOT NULL,
+    NoSerieMedidor VARCHAR(50),
+    IdPrestadora   INTEGER
+);
+
+-- Meters with their provider's name and their measuring unit, if any.
+CREATE VIEW VW_Master_Medidores AS
+SELECT m.ID_Medidor, m.Serie_medidor, m.ID_Estatus, m.IdPrestadora, p.NombrePrestadora, u.Idum
+FROM Master_Medidores m
+LEFT JOIN Cat_PrestadorasServicio p ON p.Id = m.IdPrestadora
+LEFT JOIN Master_UnidadMedicion u ON u.Id_medidor = m.ID_Medidor;
 
 -- ============================================================================================
 -- Readings, consumption, failures and intrusions.

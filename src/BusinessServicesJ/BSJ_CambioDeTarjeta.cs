@@ -31,9 +31,10 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 mjmasterMantenimiento.Lectura_final = lecturaPosterior;
                 mjmasterMantenimiento.Usuariocambio = "SYSTEM";
                 mjmasterMantenimiento.Fechacambio = fechaMovimiento;
-                // The record is built with status 1 and user "SYSTEM", but it is never passed to
-                // sj_master_mantenimiento in this method.
+                // The record is built with status 1 and user "SYSTEM", and stored through
+                // sj_master_mantenimiento.
                 mjmasterMantenimiento.Id_estatus = 1;
+                sj_master_mantenimiento.agregar(mjmasterMantenimiento);
             }
             else
             {
@@ -60,6 +61,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 mjmasterMantenimiento.Usuariocambio = usuariocambio;
                 mjmasterMantenimiento.Fechacambio = fechaMovimiento;
                 mjmasterMantenimiento.Id_estatus = 1;
+                sj_master_mantenimiento.agregar(mjmasterMantenimiento);
             }
             else
             {

@@ -8,5 +8,7 @@ namespace MODELS.ModelosJ
         public string Serie_medidor { get; set; }
         public int? ID_Estatus { get; set; }
         public int? IdPrestadora { get; set; }
+        public int? IdMedidorSustituido { get; set; }
+        public DateTime? FechaSustitucion { get; set; }
     }
 }

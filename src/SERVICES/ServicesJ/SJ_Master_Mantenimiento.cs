@@ -12,12 +12,18 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Master_Mantenimiento mj_master_mantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Mantenimiento SET Idum = @Idum, Tipo_evento = @Tipo_evento, Fechamantenimiento = @Fechamantenimiento, Fechacambio = @Fechacambio, Lectura_inicial = @Lectura_inicial, Lectura_final = @Lectura_final, Usuariocambio = @Usuariocambio, Id_estatus = @Id_estatus WHERE IdMantenimiento = @IdMantenimiento", mj_master_mantenimiento);
+            }
         }
 
         public void actualizarPorIdumFecha(MJ_Master_Mantenimiento mj_master_mantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Mantenimiento SET Tipo_evento = @Tipo_evento, Fechacambio = @Fechacambio, Lectura_inicial = @Lectura_inicial, Lectura_final = @Lectura_final, Usuariocambio = @Usuariocambio, Id_estatus = @Id_estatus WHERE Idum = @Idum AND date(Fechamantenimiento) = date(@Fechamantenimiento)", mj_master_mantenimiento);
+            }
         }
 
         public void agregar(MJ_Master_Mantenimiento mj_master_mantenimiento)
@@ -30,62 +36,98 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorIdUM(int IdUM)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Master_Mantenimiento WHERE Idum = @IdUM", new { IdUM });
+            }
         }
 
         public void eliminarPorIdUMFecha(int idum, DateTime fecha)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Master_Mantenimiento WHERE Idum = @idum AND date(Fechamantenimiento) = date(@fecha)", new { idum, fecha });
+            }
         }
 
         public List<MJ_Master_Mantenimiento> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento ORDER BY IdMantenimiento").ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorCambiodeTarjetayFechaMantenimiento(int tipoEvento1, int tipoEvento2, DateTime fechaMantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Tipo_evento IN (@tipoEvento1, @tipoEvento2) AND date(Fechamantenimiento) = date(@fechaMantenimiento) ORDER BY Fechamantenimiento, IdMantenimiento", new { tipoEvento1, tipoEvento2, fechaMantenimiento }).ToList();
+            }
         }
 
         public List<MJ_Master_MantenimientoDatosGrales> listaPorCambiodeTarjetayFechaMantenimientoDatosGenerales(int tipoEvento1, int tipoEvento2, DateTime fechaMantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_MantenimientoDatosGrales>("SELECT t.IdMantenimiento, t.Idum, t.Tipo_evento, t.Fechamantenimiento, t.Lectura_inicial, t.Lectura_final, t.Usuariocambio, d.Id_aprovechamiento, d.Titulo, d.Idprestadora, d.NombrePrestadora, d.Serie_medidor FROM Master_Mantenimiento t LEFT JOIN VW_DATOSGENERALES_ACTIVOS d ON d.Idum = t.Idum WHERE t.Tipo_evento IN (@tipoEvento1, @tipoEvento2) AND date(t.Fechamantenimiento) = date(@fechaMantenimiento) ORDER BY t.Fechamantenimiento, t.IdMantenimiento", new { tipoEvento1, tipoEvento2, fechaMantenimiento }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorCambiodeTarjetayFechaMantenimientoIdPrestadora(int tipoEvento1, int tipoEvento2, DateTime fechaMantenimiento, int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT t.* FROM Master_Mantenimiento t JOIN Master_UnidadMedicion u ON u.Idum = t.Idum WHERE t.Tipo_evento IN (@tipoEvento1, @tipoEvento2) AND date(t.Fechamantenimiento) = date(@fechaMantenimiento) AND u.IdPrestadora = @idPrestadora ORDER BY t.Fechamantenimiento, t.IdMantenimiento", new { tipoEvento1, tipoEvento2, fechaMantenimiento, idPrestadora }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorIdPrestadora(int idPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT t.* FROM Master_Mantenimiento t JOIN Master_UnidadMedicion u ON u.Idum = t.Idum WHERE u.IdPrestadora = @idPrestadora ORDER BY t.Fechamantenimiento, t.IdMantenimiento", new { idPrestadora }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorIdUM(int IdUM)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @IdUM ORDER BY Fechamantenimiento, IdMantenimiento", new { IdUM }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorIdUM(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento ORDER BY IdMantenimiento LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorTipoEvento(int tipoEvento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Tipo_evento = @tipoEvento ORDER BY Fechamantenimiento, IdMantenimiento", new { tipoEvento }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorTipoEventoIdPrestadorayFechaMantenimiento(int tipoEvento, int IdPrestadora, DateTime fechaMantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT t.* FROM Master_Mantenimiento t JOIN Master_UnidadMedicion u ON u.Idum = t.Idum WHERE t.Tipo_evento = @tipoEvento AND u.IdPrestadora = @IdPrestadora AND date(t.Fechamantenimiento) = date(@fechaMantenimiento) ORDER BY t.Fechamantenimiento, t.IdMantenimiento", new { tipoEvento, IdPrestadora, fechaMantenimiento }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> listaPorTipoEventoyFechaMantenimiento(int tipoEvento, DateTime fechaMantenimiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Tipo_evento = @tipoEvento AND date(Fechamantenimiento) = date(@fechaMantenimiento) ORDER BY Fechamantenimiento, IdMantenimiento", new { tipoEvento, fechaMantenimiento }).ToList();
+            }
         }
 
         public List<MJ_Master_Mantenimiento> mantenimientosPorDia(DateTime fecha)
@@ -114,12 +156,18 @@ namespace SERVICES.ServicesJ
 
         public MJ_Master_Mantenimiento obtenerPorIdUM(int IdUM)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @IdUM ORDER BY Fechamantenimiento DESC, IdMantenimiento DESC", new { IdUM });
+            }
         }
 
         public MJ_Master_Mantenimiento obtenrPorIdUmFecha(int idUm, DateTime fecha)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @idUm AND date(Fechamantenimiento) = date(@fecha) ORDER BY IdMantenimiento", new { idUm, fecha });
+            }
         }
     }
 }
