@@ -200,6 +200,43 @@ JOIN Master_Aprovechamientos a ON a.IdAprovechamiento = d.IdAprovechamiento;
 -- Exploitations, measuring units, data loggers and installations.
 -- ============================================================================================
 
+-- Substitution flags (1 = substituted, replaced by another) and the unit number ID_UM that the
+-- provider gives a measuring unit, added to the shared tables of this area.
+ALTER TABLE Master_Aprovechamientos ADD COLUMN Sustitucion INTEGER;
+ALTER TABLE Master_UnidadMedicion ADD COLUMN ID_UM INTEGER;
+ALTER TABLE Master_UnidadMedicion ADD COLUMN Sustitucion INTEGER;
+
+-- Links of a provider to the exploitations it serves.
+CREATE TABLE Rel_IdPrestadora_IdAprovechamiento (
+    IdPrestadora      INTEGER NOT NULL,
+    IdAprovechamiento INTEGER NOT NULL
+);
+
+-- Installations of a provider, checked by a verification unit (UVA) and by a supervisor; the
+-- Validada* columns are 1 once each has validated it.
+CREATE TABLE Master_Instalaciones (
+    Id                 INTEGER PRIMARY KEY,
+    IdPrestadora       INTEGER,
+    IdUVA              INTEGER,
+    IdSupervisor       INTEGER,
+    Estatus            INTEGER,
+    ValidadaUVA        INTEGER,
+    ValidadaSupervisor INTEGER
+);
+
+CREATE VIEW VW_MASTER_INSTALACIONES AS
+SELECT i.Id, i.IdPrestadora AS IdPs, p.NombrePrestadora, i.IdUVA, i.IdSupervisor, i.Estatus
+FROM Master_Instalaciones i
+LEFT JOIN Cat_PrestadorasServicio p ON p.Id = i.IdPrestadora;
+
+-- Measuring units with their provider and meter.
+CREATE VIEW VW_MASTER_UNIDAD_MEDICION_PRESTADORA AS
+SELECT u.Idum, u.ID_UM, u.IdPrestadora, p.NombrePrestadora, u.Id_medidor, m.Serie_medidor,
+       u.Id_logs, u.Sustitucion
+FROM Master_UnidadMedicion u
+LEFT JOIN Cat_PrestadorasServicio p ON p.Id = u.IdPrestadora
+LEFT JOIN Master_Medidores m ON m.ID_Medidor = u.Id_medidor;
+
 -- ============================================================================================
 -- Meters, Medusa and NMX meters, maintenance.
 -- ============================================================================================

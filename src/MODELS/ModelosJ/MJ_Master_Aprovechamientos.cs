@@ -20,5 +20,6 @@ namespace MODELS.ModelosJ
         public int? IdDl { get; set; }
         public int? Idacuifero { get; set; }
         public int? Idedo { get; set; }
+        public int? Sustitucion { get; set; }
     }
 }

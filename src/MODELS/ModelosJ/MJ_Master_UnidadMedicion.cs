@@ -8,5 +8,7 @@ namespace MODELS.ModelosJ
         public int Id_medidor { get; set; }
         public int? Id_logs { get; set; }
         public int? IdPrestadora { get; set; }
+        public int? ID_UM { get; set; }
+        public int? Sustitucion { get; set; }
     }
 }

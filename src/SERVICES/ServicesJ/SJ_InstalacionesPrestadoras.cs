@@ -12,12 +12,22 @@ namespace SERVICES.ServicesJ
     {
         public DataTable Cargar_AprovechamientosPorIdPrestadora(int id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                DataTable tabla = new DataTable();
+                tabla.Load(con.ExecuteReader("SELECT * FROM Master_Aprovechamientos WHERE IdPrestadora = @id OR IdAprovechamiento IN (SELECT IdAprovechamiento FROM Rel_IdPrestadora_IdAprovechamiento WHERE IdPrestadora = @id) ORDER BY IdAprovechamiento", new { id }));
+                return tabla;
+            }
         }
 
         public DataTable CargarInstalacionesPrestadoras()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                DataTable tabla = new DataTable();
+                tabla.Load(con.ExecuteReader("SELECT p.Id AS IdPrestadora, p.NombrePrestadora, COUNT(i.Id) AS Instalaciones FROM Cat_PrestadorasServicio p LEFT JOIN Master_Instalaciones i ON i.IdPrestadora = p.Id GROUP BY p.Id, p.NombrePrestadora ORDER BY p.Id"));
+                return tabla;
+            }
         }
     }
 }

@@ -12,50 +12,74 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Aprovechamientos SET Id_Aprovechamiento = @Id_Aprovechamiento, IdTitulo = @IdTitulo, Idum = @Idum, IdPrestadora = @IdPrestadora, Estatus = @Estatus, Lat = @Lat, Lon = @Lon, IdGiro = @IdGiro, IdGrupo = @IdGrupo, IdTipoAprovechamiento = @IdTipoAprovechamiento, IdTipoUso = @IdTipoUso, Idoc = @Idoc, IdDl = @IdDl, Idacuifero = @Idacuifero, Idedo = @Idedo, Sustitucion = @Sustitucion WHERE IdAprovechamiento = @IdAprovechamiento", mj_master_aprovechamientos);
+            }
         }
 
         public void actualizarAprovechamientoCambioMedidor(int IdumAnterior, int IdUMNuevo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Aprovechamientos SET Idum = @IdUMNuevo WHERE Idum = @IdumAnterior", new { IdumAnterior, IdUMNuevo });
+            }
         }
 
         public void actualizarAprovechamientosGiroGrupoTipo(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Aprovechamientos SET IdGiro = @IdGiro, IdGrupo = @IdGrupo, IdTipoUso = @IdTipoUso WHERE IdAprovechamiento = @IdAprovechamiento", mj_master_aprovechamientos);
+            }
         }
 
         public void actualizarCoordenadas(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Aprovechamientos SET Lat = @Lat, Lon = @Lon WHERE IdAprovechamiento = @IdAprovechamiento", mj_master_aprovechamientos);
+            }
         }
 
         public void actualizarIdPrestadora(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Aprovechamientos SET IdPrestadora = @IdPrestadora WHERE IdAprovechamiento = @IdAprovechamiento", mj_master_aprovechamientos);
+            }
         }
 
         public void actualizarSustitucion(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Aprovechamientos SET Sustitucion = @Sustitucion WHERE IdAprovechamiento = @IdAprovechamiento", mj_master_aprovechamientos);
+            }
         }
 
         public void agregar(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                con.Execute("INSERT INTO Master_Aprovechamientos (IdAprovechamiento, Id_Aprovechamiento, IdTitulo, Idum, IdPrestadora, Estatus, Lat, Lon, IdGiro, IdGrupo, IdTipoAprovechamiento, IdTipoUso, Idoc, IdDl, Idacuifero, Idedo) VALUES (NULLIF(@IdAprovechamiento, 0), @Id_Aprovechamiento, @IdTitulo, @Idum, @IdPrestadora, @Estatus, @Lat, @Lon, @IdGiro, @IdGrupo, @IdTipoAprovechamiento, @IdTipoUso, @Idoc, @IdDl, @Idacuifero, @Idedo)", mj_master_aprovechamientos);
+                con.Execute("INSERT INTO Master_Aprovechamientos (IdAprovechamiento, Id_Aprovechamiento, IdTitulo, Idum, IdPrestadora, Estatus, Lat, Lon, IdGiro, IdGrupo, IdTipoAprovechamiento, IdTipoUso, Idoc, IdDl, Idacuifero, Idedo, Sustitucion) VALUES (NULLIF(@IdAprovechamiento, 0), @Id_Aprovechamiento, @IdTitulo, @Idum, @IdPrestadora, @Estatus, @Lat, @Lon, @IdGiro, @IdGrupo, @IdTipoAprovechamiento, @IdTipoUso, @Idoc, @IdDl, @Idacuifero, @Idedo, @Sustitucion)", mj_master_aprovechamientos);
             }
         }
 
         public void agregarMedusa(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Master_Aprovechamientos (IdAprovechamiento, Id_Aprovechamiento, IdTitulo, Idum, IdPrestadora, Estatus, Lat, Lon, IdGiro, IdGrupo, IdTipoAprovechamiento, IdTipoUso, Idoc, IdDl, Idacuifero, Idedo, Sustitucion) VALUES (NULLIF(@IdAprovechamiento, 0), @Id_Aprovechamiento, @IdTitulo, @Idum, @IdPrestadora, @Estatus, @Lat, @Lon, @IdGiro, @IdGrupo, @IdTipoAprovechamiento, @IdTipoUso, @Idoc, @IdDl, @Idacuifero, @Idedo, @Sustitucion)", mj_master_aprovechamientos);
+            }
         }
 
         public void eliminarPorIdAprovechamiento(int IdAprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Master_Aprovechamientos WHERE IdAprovechamiento = @IdAprovechamiento", new { IdAprovechamiento });
+            }
         }
 
         public List<MJ_Master_Aprovechamientos> lista()
@@ -76,32 +100,50 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Aprovechamientos> listaIdPrestadoraNulo()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE IdPrestadora IS NULL ORDER BY IdAprovechamiento").ToList();
+            }
         }
 
         public List<MJ_Master_Aprovechamientos> listaPorIdAprovechamiento(int IdAprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE IdAprovechamiento = @IdAprovechamiento", new { IdAprovechamiento }).ToList();
+            }
         }
 
         public List<MJ_Master_Aprovechamientos> listaPorIdAprovechamiento(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos ORDER BY IdAprovechamiento LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public List<MJ_Master_Aprovechamientos> listaporIdPrestadora(int IdPrestadora)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE IdPrestadora = @IdPrestadora ORDER BY IdAprovechamiento", new { IdPrestadora }).ToList();
+            }
         }
 
         public int ObtenerMaximoIdAprovechamiento()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.ExecuteScalar<int>("SELECT IFNULL(MAX(IdAprovechamiento), 0) FROM Master_Aprovechamientos");
+            }
         }
 
         public MJ_Master_Aprovechamientos obtenerPorId_Aprovechamiento(string Id_Aprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE Id_Aprovechamiento = @Id_Aprovechamiento ORDER BY IdAprovechamiento", new { Id_Aprovechamiento });
+            }
         }
 
         public MJ_Master_Aprovechamientos obtenerPorIdAprovechamiento(int IdAprovechamiento)
@@ -114,12 +156,18 @@ namespace SERVICES.ServicesJ
 
         public MJ_Master_Aprovechamientos obtenerPorIdTitulo(int idTitulo)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE IdTitulo = @idTitulo ORDER BY IdAprovechamiento", new { idTitulo });
+            }
         }
 
         public MJ_Master_Aprovechamientos obtenerPorIdUM(int IdUM)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Aprovechamientos>("SELECT * FROM Master_Aprovechamientos WHERE Idum = @IdUM ORDER BY IdAprovechamiento", new { IdUM });
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void actualizar(MJ_Master_Ilogs mj_master_ilogs)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("UPDATE Master_Ilogs SET Estatus = @Estatus WHERE Id_logs = @Id_logs", mj_master_ilogs);
+            }
         }
 
         public void agregar(MJ_Master_Ilogs mj_master_ilogs)
@@ -25,12 +28,18 @@ namespace SERVICES.ServicesJ
 
         public void eliminarPorId_Logs(int Id_Logs)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("DELETE FROM Master_Ilogs WHERE Id_logs = @Id_Logs", new { Id_Logs });
+            }
         }
 
         public List<MJ_Master_Ilogs> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs ORDER BY Id_logs").ToList();
+            }
         }
 
         public List<MJ_Master_Ilogs> listaporEstatus(string estatus)
@@ -43,22 +52,34 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_Master_Ilogs> listaPorId_Logs(int Id_Logs)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs WHERE Id_logs = @Id_Logs", new { Id_Logs }).ToList();
+            }
         }
 
         public List<MJ_Master_Ilogs> listaPorId_Logs(int filaInicio, int filaFin)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs ORDER BY Id_logs LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+            }
         }
 
         public int? ObtenerMaximoIdlogs()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.ExecuteScalar<int?>("SELECT MAX(Id_logs) FROM Master_Ilogs");
+            }
         }
 
         public MJ_Master_Ilogs obtenerPorId_Logs(int Id_Logs)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs WHERE Id_logs = @Id_Logs", new { Id_Logs });
+            }
         }
     }
 }

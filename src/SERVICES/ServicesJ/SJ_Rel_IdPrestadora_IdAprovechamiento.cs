@@ -12,7 +12,10 @@ namespace SERVICES.ServicesJ
     {
         public void agregar(MJ_Rel_IdPrestadora_IdAprovechamiento mj_rel_idprestadora_idaprovechamiento)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                con.Execute("INSERT INTO Rel_IdPrestadora_IdAprovechamiento (IdPrestadora, IdAprovechamiento) VALUES (@IdPrestadora, @IdAprovechamiento)", mj_rel_idprestadora_idaprovechamiento);
+            }
         }
     }
 }

@@ -12,22 +12,34 @@ namespace SERVICES.ServicesJ
     {
         public List<MJ_VW_MASTER_INSTALACIONES> lista()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_VW_MASTER_INSTALACIONES>("SELECT * FROM VW_MASTER_INSTALACIONES ORDER BY Id").ToList();
+            }
         }
 
         public List<MJ_VW_MASTER_INSTALACIONES> listaporIdPs(int idPs)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_VW_MASTER_INSTALACIONES>("SELECT * FROM VW_MASTER_INSTALACIONES WHERE IdPs = @idPs ORDER BY Id", new { idPs }).ToList();
+            }
         }
 
         public List<MJ_VW_MASTER_INSTALACIONES> listaUVASNoAsignadas()
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.Query<MJ_VW_MASTER_INSTALACIONES>("SELECT * FROM VW_MASTER_INSTALACIONES WHERE IdUVA IS NULL ORDER BY Id").ToList();
+            }
         }
 
         public MJ_VW_MASTER_INSTALACIONES ObtenerporId(int id)
         {
-            throw new NotImplementedException();
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.QueryFirstOrDefault<MJ_VW_MASTER_INSTALACIONES>("SELECT * FROM VW_MASTER_INSTALACIONES WHERE Id = @id", new { id });
+            }
         }
     }
 }
