@@ -109,16 +109,20 @@ CREATE TABLE Master_Medidores (
     FechaSustitucion    DATETIME
 );
 
--- A measuring unit joins one meter and one logger to a provider.
+-- A measuring unit joins one meter and one logger to a provider. ID_UM is the unit number that
+-- the provider gives it; Sustitucion 1 means it was replaced by another.
 CREATE TABLE Master_UnidadMedicion (
     Idum         INTEGER PRIMARY KEY,
     Id_medidor   INTEGER,
     Id_logs      INTEGER,
-    IdPrestadora INTEGER
+    IdPrestadora INTEGER,
+    ID_UM        INTEGER,
+    Sustitucion  INTEGER
 );
 
 -- Exploitations: each points at its measuring unit, title and provider, and at the basin body,
--- local office, aquifer and state where it lies. Estatus 1 is active.
+-- local office, aquifer and state where it lies. Estatus 1 is active; Sustitucion 1 means it was
+-- replaced by another.
 CREATE TABLE Master_Aprovechamientos (
     IdAprovechamiento     INTEGER PRIMARY KEY,
     Id_Aprovechamiento    VARCHAR(50),
@@ -135,7 +139,8 @@ CREATE TABLE Master_Aprovechamientos (
     Idoc                  INTEGER,
     IdDl                  INTEGER,
     Idacuifero            INTEGER,
-    Idedo                 INTEGER
+    Idedo                 INTEGER,
+    Sustitucion           INTEGER
 );
 
 -- Maintenance events of a measuring unit: Tipo_evento 1 meter change, 2 card change,
@@ -348,12 +353,6 @@ LEFT JOIN Master_Titilos t ON t.IdTitulo = a.IdTitulo;
 -- ============================================================================================
 -- Exploitations, measuring units, data loggers and installations.
 -- ============================================================================================
-
--- Substitution flags (1 = substituted, replaced by another) and the unit number ID_UM that the
--- provider gives a measuring unit, added to the shared tables of this area.
-ALTER TABLE Master_Aprovechamientos ADD COLUMN Sustitucion INTEGER;
-ALTER TABLE Master_UnidadMedicion ADD COLUMN ID_UM INTEGER;
-ALTER TABLE Master_UnidadMedicion ADD COLUMN Sustitucion INTEGER;
 
 -- Links of a provider to the exploitations it serves.
 CREATE TABLE Rel_IdPrestadora_IdAprovechamiento (
