@@ -68,10 +68,7 @@ namespace SERVICES.ServicesJ
 
         public void agregarMedusa(MJ_Master_Aprovechamientos mj_master_aprovechamientos)
         {
-            using (IDbConnection con = new DataAccessManager().GetConnection())
-            {
-                con.Execute("INSERT INTO Master_Aprovechamientos (IdAprovechamiento, Id_Aprovechamiento, IdTitulo, Idum, IdPrestadora, Estatus, Lat, Lon, IdGiro, IdGrupo, IdTipoAprovechamiento, IdTipoUso, Idoc, IdDl, Idacuifero, Idedo, Sustitucion) VALUES (NULLIF(@IdAprovechamiento, 0), @Id_Aprovechamiento, @IdTitulo, @Idum, @IdPrestadora, @Estatus, @Lat, @Lon, @IdGiro, @IdGrupo, @IdTipoAprovechamiento, @IdTipoUso, @Idoc, @IdDl, @Idacuifero, @Idedo, @Sustitucion)", mj_master_aprovechamientos);
-            }
+            agregar(mj_master_aprovechamientos);
         }
 
         public void eliminarPorIdAprovechamiento(int IdAprovechamiento)

@@ -52,10 +52,7 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_VW_MASTER_UNIDAD_MEDICION_PRESTADORA> CargarMasterUnidaddeMedicionEditarParaAprovechamientosPorIdPrestadora(int idPrestadora)
         {
-            using (IDbConnection con = new DataAccessManager().GetConnection())
-            {
-                return con.Query<MJ_VW_MASTER_UNIDAD_MEDICION_PRESTADORA>("SELECT * FROM VW_MASTER_UNIDAD_MEDICION_PRESTADORA WHERE IdPrestadora = @idPrestadora AND IFNULL(Sustitucion, 0) = 0 ORDER BY Idum", new { idPrestadora }).ToList();
-            }
+            return listaVW_MasterUnidaddeMedicionPorIdPrestadora(idPrestadora);
         }
 
         public List<MJ_VW_MASTER_UNIDAD_MEDICION_PRESTADORA> CargarMasterUnidaddeMedicionParaAprovechamientosPorIdPrestadora(int idPrestadora)
@@ -84,10 +81,7 @@ namespace SERVICES.ServicesJ
 
         public List<MJ_VW_MASTER_UNIDAD_MEDICION_PRESTADORA> listaCargaGridVW_MasterUnidaddeMedicionPorIdPrestadora(int idPrestadora)
         {
-            using (IDbConnection con = new DataAccessManager().GetConnection())
-            {
-                return con.Query<MJ_VW_MASTER_UNIDAD_MEDICION_PRESTADORA>("SELECT * FROM VW_MASTER_UNIDAD_MEDICION_PRESTADORA WHERE IdPrestadora = @idPrestadora AND IFNULL(Sustitucion, 0) = 0 ORDER BY Idum", new { idPrestadora }).ToList();
-            }
+            return listaVW_MasterUnidaddeMedicionPorIdPrestadora(idPrestadora);
         }
 
         public List<MJ_Master_UnidadMedicion> listaPorIdUM(int IdUM)
