@@ -59,7 +59,7 @@ namespace BUSSINESS_SERVICES.Tests
                         Ejecutar("INSERT INTO Master_Lecturas (Id_logs, Fecha_hora, Lectura) VALUES (@id, @f, @v)",
                                  new { id = l.Key, f = Dia(d).AddHours(8), v = l.Value[d - 1] });
             var mantenimientos = new BSJ_MasterMantenimientos();
-            mantenimientos.agregar(new MJ_Master_Mantenimiento { Idum = 11, Tipo_evento = 2, Fechamantenimiento = Dia(4).AddHours(7), Lectura_final = 135, Lectura_inicial = 0, Id_estatus = 1 });
+            new BSJ_CambioDeTarjeta().registroCambioDeTarjeta(1, 135, Dia(4).AddHours(7), 2, 0, Dia(4).AddHours(7));
             mantenimientos.agregar(new MJ_Master_Mantenimiento { Idum = 13, Tipo_evento = 3, Fechamantenimiento = Dia(4).AddHours(9), Lectura_final = 15, Lectura_inicial = 15, Id_estatus = 1 });
             mantenimientos.agregar(new MJ_Master_Mantenimiento { Idum = 13, Tipo_evento = 1, Fechamantenimiento = Dia(10), Id_estatus = 1 });
             foreach (var a in new[] { new { id = 101, t = "I", h = 8 }, new { id = 101, t = "I", h = 9 }, new { id = 102, t = "I", h = 10 }, new { id = 103, t = "P", h = 8 } })
@@ -141,6 +141,8 @@ namespace BUSSINESS_SERVICES.Tests
             Assert.Equal(35 + 30, total.ConsumoTotal);
             Assert.Equal(65, calculo.consumoAcumuoladoConMantenimiento(Lectura(101, 1), Lectura(101, 6)));
             Assert.Equal(-70, calculo.consumo(Lectura(101, 1), Lectura(101, 6)).Consumo);
+            // The change at 07:00 on the 4th is before the 08:00 reading that starts the period.
+            Assert.Equal(20, calculo.consumoAcumuoladoConMantenimiento(Lectura(101, 4), Lectura(101, 6)));
             Assert.Equal(4, calculo.listaConsumoConMantenimientos(11, Dia(1), Dia(6)).Count);
             Assert.Empty(calculo.listaConsumoConMantenimientos(13, Dia(4), Dia(6)));
         }
@@ -202,6 +204,7 @@ namespace BUSSINESS_SERVICES.Tests
             Assert.Equal(2, oc.Count);
             Assert.Equal(new object[] { 25, 1, 1, 1, 30f, "Noroeste" }, new object[] { oc[0].Consumo, oc[0].Lecturas, oc[0].Nulls, oc[0].Inactivos, oc[0].Lat, oc[0].OrganismoCuenca });
             Assert.Equal(new object[] { 0, null, "" }, new object[] { oc[1].Consumo, oc[1].Lat, oc[1].OrganismoCuenca });
+            Assert.Equal(20, consumos.consumoPorOC(2, Dia(4), Dia(6)).Consumo);
 
             var acuifero = Assert.Single(consumos.listaConsumoPorAcuifero(Dia(1), Dia(6)));
             Assert.Equal(new object[] { 10, 65 + 40, "Costa" }, new object[] { acuifero.IdAcuifero, acuifero.Consumo, acuifero.NombreAcuifero });

@@ -77,7 +77,8 @@ namespace BUSSINESS_SERVICES.Tests
             Assert.Equal(new[] { Dia1, Dia2 }, bs.listaPorIdUM(10).Select(m => m.Fechamantenimiento));
             Assert.Equal(new[] { 10, 11 }, bs.mantenimientosPorDia(Dia1.Date).Select(m => m.Idum));
             Assert.Equal(new[] { 11, 10 }, bs.listaPorTipoEvento(2).Select(m => m.Idum));
-            Assert.Equal(new[] { 1, 2 }, bs.mantenimientosPorIdUmEntreFechas(10, Dia1.Date, Dia2.Date).Select(m => m.Tipo_evento));
+            Assert.Equal(new[] { 1, 2 }, bs.mantenimientosPorIdUmEntreFechas(10, Dia1, Dia2).Select(m => m.Tipo_evento));
+            Assert.Equal(new[] { 1 }, bs.mantenimientosPorIdUmEntreFechas(10, Dia1.Date, Dia2.Date).Select(m => m.Tipo_evento));
             Assert.Empty(bs.mantenimientosPorIdUmEntreFechas(11, Dia2, Dia2));
         }
 
@@ -95,7 +96,7 @@ namespace BUSSINESS_SERVICES.Tests
             cambio.registroCambioDeTarjeta(1, 100, Dia1, 2, 0, Dia1.AddHours(1), "ana");
             cambio.registroCambioDeTarjeta(1, 250, Dia2, 2, 5, Dia2.AddHours(1));
             var registrado = bs.obtenrPorIdUmFecha(10, Dia1.Date);
-            Assert.Equal(new object[] { 2, 100, 0, "ana", 1 }, new object[] { registrado.Tipo_evento, registrado.Lectura_inicial, registrado.Lectura_final, registrado.Usuariocambio, registrado.Id_estatus });
+            Assert.Equal(new object[] { 2, 0, 100, "ana", 1 }, new object[] { registrado.Tipo_evento, registrado.Lectura_inicial, registrado.Lectura_final, registrado.Usuariocambio, registrado.Id_estatus });
             Assert.Equal("SYSTEM", bs.obtenrPorIdUmFecha(10, Dia2).Usuariocambio);
 
             var error = Assert.Throws<Exception>(() => cambio.registroCambioDeTarjeta(2, 1, Dia1, 2, 2, Dia1, "ana"));

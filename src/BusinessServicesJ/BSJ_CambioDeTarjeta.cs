@@ -27,8 +27,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 mjmasterMantenimiento.Idum = id_um;
                 mjmasterMantenimiento.Fechamantenimiento = fechaInstalacion;
                 mjmasterMantenimiento.Tipo_evento = tipoMovimiento;
-                mjmasterMantenimiento.Lectura_inicial = lecturaAnterior;
-                mjmasterMantenimiento.Lectura_final = lecturaPosterior;
+                mjmasterMantenimiento.Lectura_inicial = lecturaPosterior;
+                mjmasterMantenimiento.Lectura_final = lecturaAnterior;
                 mjmasterMantenimiento.Usuariocambio = "SYSTEM";
                 mjmasterMantenimiento.Fechacambio = fechaMovimiento;
                 // The record is built with status 1 and user "SYSTEM", and stored through
@@ -54,8 +54,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 mjmasterMantenimiento.Idum = id_um;
                 mjmasterMantenimiento.Fechamantenimiento = fechaInstalacion;
                 mjmasterMantenimiento.Tipo_evento = tipoMovimiento;
-                mjmasterMantenimiento.Lectura_inicial = lecturaAnterior;
-                mjmasterMantenimiento.Lectura_final = lecturaPosterior;
+                mjmasterMantenimiento.Lectura_inicial = lecturaPosterior;
+                mjmasterMantenimiento.Lectura_final = lecturaAnterior;
                 // Same as the other overload, except the change is attributed to the given user
                 // instead of "SYSTEM".
                 mjmasterMantenimiento.Usuariocambio = usuariocambio;

@@ -142,7 +142,7 @@ namespace SERVICES.ServicesJ
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @idum AND date(Fechamantenimiento) BETWEEN date(@fechaInicial) AND date(@fechaFinal) ORDER BY Fechamantenimiento, IdMantenimiento", new { idum, fechaInicial, fechaFinal }).ToList();
+                return con.Query<MJ_Master_Mantenimiento>("SELECT * FROM Master_Mantenimiento WHERE Idum = @idum AND datetime(Fechamantenimiento) BETWEEN datetime(@fechaInicial) AND datetime(@fechaFinal) ORDER BY Fechamantenimiento, IdMantenimiento", new { idum, fechaInicial, fechaFinal }).ToList();
             }
         }
 
