@@ -475,15 +475,27 @@ LEFT JOIN Master_Aprovechamientos a ON a.Idum = f.Idum
 LEFT JOIN Cat_OrgCuenca oc ON oc.Idoc = a.Idoc
 LEFT JOIN Cat_DirLocal dl ON dl.IdDl = a.IdDl;
 
--- Installed meters: each meter that a measuring unit holds, with its logger, provider and the
--- basin body and local office of the unit's exploitation.
+-- Installed meters: each meter that a measuring unit not replaced by another holds, with its
+-- logger, provider and the basin body and local office of the unit's exploitation.
 CREATE VIEW V_MedidoresInstalados AS
 SELECT m.ID_Medidor, m.Serie_medidor, m.ID_Estatus, m.IdPrestadora, p.NombrePrestadora, u.Id_logs,
        a.Idoc, a.IdDl
 FROM Master_Medidores m
 JOIN Master_UnidadMedicion u ON u.Id_medidor = m.ID_Medidor
 LEFT JOIN Cat_PrestadorasServicio p ON p.Id = m.IdPrestadora
-LEFT JOIN Master_Aprovechamientos a ON a.Idum = u.Idum;
+LEFT JOIN Master_Aprovechamientos a ON a.Idum = u.Idum
+WHERE IFNULL(u.Sustitucion, 0) = 0;
+
+-- Installed NMX meters: each NMX meter that a measuring unit not replaced by another points at by
+-- its logger, with the same fields.
+CREATE VIEW V_MedidoresInstaladosNMX AS
+SELECT n.Id AS ID_Medidor, n.NoSerieMedidor AS Serie_medidor, NULL AS ID_Estatus, n.IdPrestadora,
+       p.NombrePrestadora, u.Id_logs, a.Idoc, a.IdDl
+FROM MedidoresNMX n
+JOIN Master_UnidadMedicion u ON u.Id_logs = n.IdLog
+LEFT JOIN Cat_PrestadorasServicio p ON p.Id = n.IdPrestadora
+LEFT JOIN Master_Aprovechamientos a ON a.Idum = u.Idum
+WHERE IFNULL(u.Sustitucion, 0) = 0;
 
 -- ============================================================================================
 -- Reports, smart search, access log.

@@ -120,7 +120,7 @@ namespace BUSSINESS_SERVICES.Tests
         }
 
         [Fact]
-        public void MedidoresInstalados_TodosActivosPorPrestadoraOCDLYLosQueTienenLogger()
+        public void MedidoresInstalados_TodosActivosPorPrestadoraOCDLYLosNMXQueTieneUnaUnidad()
         {
             var bsj = new BSJ_MedidoresInstalados();
             Assert.Equal(new[] { 3, 4 }, bsj.listaDeMedidoresInstaladosPorPrestadora(2).Select(m => m.ID_Medidor));
@@ -128,10 +128,21 @@ namespace BUSSINESS_SERVICES.Tests
             Assert.Equal(new[] { 1, 2, 3, 4 }, bsj.listaDeMedidoresInstalados().Select(m => m.ID_Medidor));
             Assert.Equal(new[] { 1, 2, 3 }, bsj.listaDeMedidoresInstaladosYActivos().Select(m => m.ID_Medidor));
             Assert.Equal(new[] { 3 }, bsj.listaDeMedidoresInstaladosPorPrestadoraActivos(2).Select(m => m.ID_Medidor));
-            Assert.Equal(new[] { 1, 2, 3 }, bsj.listaNMX().Select(m => m.ID_Medidor));
-            Assert.Equal(new[] { 3 }, bsj.listaPorPrestadoraNMX(2).Select(m => m.ID_Medidor));
-            Assert.Equal(new[] { 2, 4 }, bsj.listaPorIdOC(2).Select(m => m.ID_Medidor));
-            Assert.Equal(new[] { 2, 4 }, bsj.listaPorIdDL(20).Select(m => m.ID_Medidor));
+            Assert.Empty(bsj.listaNMX());
+
+            // NMX-0001 on logger 106 is held by unit 6; NMX-0002 by no unit. Unit 2 is replaced.
+            new BSJ_MedidoresNMX().agregar(new MJ_MedidoresNMX { IdLog = 106, NoSerieMedidor = "NMX-0001", IdPrestadora = 2 });
+            new BSJ_MedidoresNMX().agregar(new MJ_MedidoresNMX { IdLog = 107, NoSerieMedidor = "NMX-0002", IdPrestadora = 2 });
+            new BSJ_Master_UnidadMedicion().agregar(new MJ_Master_UnidadMedicion { Idum = 6, Id_logs = 106, IdPrestadora = 2 });
+            new BSJ_MasterAprovechamientos().agregar(new MJ_Master_Aprovechamientos { IdAprovechamiento = 6, Idum = 6, IdPrestadora = 2, Estatus = 1, Idoc = 1, IdDl = 11 });
+            new BSJ_Master_UnidadMedicion().actualizarSustitucion(new MJ_Master_UnidadMedicion { Idum = 2, Sustitucion = 1 });
+            var nmx = Assert.Single(bsj.listaNMX());
+            Assert.Equal("NMX-0001|Alfa Hidro|106|1|11", string.Join("|", nmx.Serie_medidor, nmx.NombrePrestadora, nmx.Id_logs, nmx.Idoc, nmx.IdDl));
+            Assert.Equal("NMX-0001", Assert.Single(bsj.listaPorPrestadoraNMX(2)).Serie_medidor);
+            Assert.Empty(bsj.listaPorPrestadoraNMX(1));
+            Assert.Equal(new[] { 1, 3, 4 }, bsj.listaDeMedidoresInstalados().Select(m => m.ID_Medidor));
+            Assert.Equal(new[] { 4 }, bsj.listaPorIdOC(2).Select(m => m.ID_Medidor));
+            Assert.Equal(new[] { 4 }, bsj.listaPorIdDL(20).Select(m => m.ID_Medidor));
             Assert.Empty(bsj.listaPorIdDL(99));
         }
 

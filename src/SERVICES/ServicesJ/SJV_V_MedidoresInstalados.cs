@@ -26,12 +26,12 @@ namespace SERVICES.ServicesJ
             }
         }
 
-        // The NMX lists hold the installed meters whose unit has a logger to send their readings.
+        // The NMX lists hold the NMX meters that a measuring unit points at by its logger.
         public List<MJV_V_MedidoresInstaladosNMX> listaNMX()
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE Id_logs IS NOT NULL ORDER BY ID_Medidor").ToList();
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstaladosNMX ORDER BY ID_Medidor").ToList();
             }
         }
 
@@ -71,7 +71,7 @@ namespace SERVICES.ServicesJ
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstalados WHERE IdPrestadora = @idPrestadora AND Id_logs IS NOT NULL ORDER BY ID_Medidor", new { idPrestadora }).ToList();
+                return con.Query<MJV_V_MedidoresInstaladosNMX>("SELECT * FROM V_MedidoresInstaladosNMX WHERE IdPrestadora = @idPrestadora ORDER BY ID_Medidor", new { idPrestadora }).ToList();
             }
         }
     }
