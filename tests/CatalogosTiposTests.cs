@@ -100,6 +100,8 @@ namespace BUSSINESS_SERVICES.Tests
             Assert.Equal(new[] { 20, 30, 40 }, bs.listaPorId(2, 4).Select(n => n.Id));
             Assert.Equal(new[] { 10 }, bs.listaPorId(1, 1).Select(n => n.Id));
             Assert.Equal(new[] { 40, 50 }, bs.listaPorId(4, 9).Select(n => n.Id));
+            Assert.Empty(bs.listaPorId(4, 2));
+            Assert.Equal(new[] { 10 }, bs.listaPorId(0, 1).Select(n => n.Id));
         }
 
         /// <summary>

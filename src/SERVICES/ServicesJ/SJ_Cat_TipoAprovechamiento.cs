@@ -70,7 +70,7 @@ namespace SERVICES.ServicesJ
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento ORDER BY Id LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+                return con.Query<MJ_Cat_TipoAprovechamiento>("SELECT * FROM Cat_TipoAprovechamiento ORDER BY Id LIMIT @n OFFSET @o", new { n = Math.Max(filaFin - Math.Max(filaInicio - 1, 0), 0), o = Math.Max(filaInicio - 1, 0) }).ToList();
             }
         }
 

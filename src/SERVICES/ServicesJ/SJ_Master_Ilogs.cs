@@ -62,7 +62,7 @@ namespace SERVICES.ServicesJ
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs ORDER BY Id_logs LIMIT @n OFFSET @o", new { n = filaFin - filaInicio + 1, o = filaInicio - 1 }).ToList();
+                return con.Query<MJ_Master_Ilogs>("SELECT * FROM Master_Ilogs ORDER BY Id_logs LIMIT @n OFFSET @o", new { n = Math.Max(filaFin - Math.Max(filaInicio - 1, 0), 0), o = Math.Max(filaInicio - 1, 0) }).ToList();
             }
         }
 
