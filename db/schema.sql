@@ -1,11 +1,12 @@
 -- Tables and views of the application database (SQLite stands in for SQL Server here).
 
--- Web login accounts: the table of Mono's SQLite membership provider.
+-- Web login accounts: the table of Mono's SQLite membership provider. User names and e-mails
+-- compare without regard to case, as Membership keys them.
 CREATE TABLE Users (
     pId                                    CHAR(36) NOT NULL PRIMARY KEY,
-    Username                               VARCHAR(255) NOT NULL,
+    Username                               VARCHAR(255) NOT NULL COLLATE NOCASE,
     ApplicationName                        VARCHAR(255) NOT NULL,
-    Email                                  VARCHAR(128) NOT NULL,
+    Email                                  VARCHAR(128) NOT NULL COLLATE NOCASE,
     Comment                                VARCHAR(128) NOT NULL DEFAULT '',
     Password                               VARCHAR(255) NOT NULL,
     PasswordQuestion                       VARCHAR(255),
