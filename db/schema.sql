@@ -525,7 +525,7 @@ GROUP BY IdPrestadora, Idoc, IdDl;
 CREATE TABLE REPDA_CNA (
     Titulo  VARCHAR(50),
     U_A     VARCHAR(200),
-    Volumen REAL
+    Volumen FLOAT
 );
 
 CREATE TABLE BitacoraAccesos (

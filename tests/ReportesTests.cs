@@ -176,11 +176,12 @@ namespace BUSSINESS_SERVICES.Tests
         [Fact]
         public void RepdaBitacoraEHistoricos_DevuelvenLoRegistrado()
         {
-            Ejecutar("INSERT INTO REPDA_CNA (Titulo, U_A, Volumen) VALUES ('T-2', 'Ana', 1500.5), ('T-1', 'Ana', 900)");
+            Ejecutar("INSERT INTO REPDA_CNA (Titulo, U_A, Volumen) VALUES ('T-2', 'Ana', 15768000.75), ('T-1', 'Ana', 900)");
             Ejecutar("INSERT INTO BitacoraAccesos (Usuario, Fecha) VALUES ('ana', '2026-03-01 08:00:00'), ('beto', '2026-03-03 23:59:00'), ('ana', '2026-03-04 00:00:00')");
             new BSJ_GeneralesHistoricos().agregar(new MJ_General_Historicos { IdAprovechamiento = 1, Idum = 1, IdMedidor = 1, Id_logs = 1, Fecha = Dia1 });
 
             Assert.Equal(new[] { "T-1", "T-2" }, new BSJ_REPDACNA().ListaRepdaCNA().Select(r => r.Titulo));
+            Assert.Equal(15768000.75, new BSJ_REPDACNA().ListaRepdaCNA()[1].Volumen);
             Assert.Equal(new[] { "ana", "beto" }, new BSJ_BitacorasAcceso().CargaGrid(new DateTime(2026, 3, 1, 12, 0, 0), new DateTime(2026, 3, 3)).Select(b => b.Usuario));
             var historico = Assert.Single(new BSJ_GeneralesHistoricos().lista());
             Assert.Equal(1, historico.IdHistorico);

@@ -6,6 +6,6 @@ namespace MODELS.ModelosJ
     {
         public string Titulo { get; set; }
         public string U_A { get; set; }
-        public float? Volumen { get; set; }
+        public double? Volumen { get; set; }
     }
 }
