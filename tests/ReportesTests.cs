@@ -136,6 +136,21 @@ namespace BUSSINESS_SERVICES.Tests
         }
 
         [Fact]
+        public void LecturasYConsumos_DeUnMedidorSustituidoSonLasDeMientrasEstuvoInstalado()
+        {
+            // M-5 replaces M-1 on the 4th at the time of that day's reading; both units on logger 1.
+            Lecturas(1, 9000, 9100, 9200, 10, 60);
+            new BSJ_MasterMedidores().agregar(new MJ_Master_Medidores { ID_Medidor = 5, Serie_medidor = "M-5", ID_Estatus = 1, IdPrestadora = 7, IdMedidorSustituido = 1, FechaSustitucion = Dia1.AddDays(3) });
+            new BSJ_Master_UnidadMedicion().agregar(new MJ_Master_UnidadMedicion { Idum = 5, Id_medidor = 5, Id_logs = 1, IdPrestadora = 7 });
+            new BSJ_MasterAprovechamientos().actualizarAprovechamientoCambioMedidor(1, 5);
+            new BSJ_Master_UnidadMedicion().actualizarSustitucion(new MJ_Master_UnidadMedicion { Idum = 1, Sustitucion = 1 });
+
+            Assert.Equal(new long?[] { 9000, 9100, 9200 }, new BSJ_Lecturas().ObtenerLecturas("M-1").Select(l => l.Valor));
+            Assert.Equal(new long?[] { 10, 60 }, new BSJ_Lecturas().ObtenerLecturas("M-5").Select(l => l.Valor));
+            Assert.Equal(new long?[] { null, 50 }, new BSJ_Consumos().ObtenerConsumos("M-5").Select(c => c.Valor));
+        }
+
+        [Fact]
         public void V110_LecturasDelTitularEnLaFecha()
         {
             Lecturas(1, 100, 110);

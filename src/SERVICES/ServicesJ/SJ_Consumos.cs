@@ -12,9 +12,12 @@ namespace SERVICES.ServicesJ
     {
         public List<Lectura> ObtenerConsumos(string medidor)
         {
+            // The readings of the meter's unit's logger while the meter was installed: from its
+            // FechaSustitucion, if it replaced another, until the FechaSustitucion of the meter
+            // that replaced it.
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<Lectura>("SELECT Serie_medidor, Fecha_hora, Lectura - LAG(Lectura) OVER (ORDER BY Fecha_hora) AS Valor FROM VW_LecturasPorAprovechamiento WHERE Serie_medidor = @medidor ORDER BY Fecha_hora", new { medidor }).ToList();
+                return con.Query<Lectura>("SELECT m.Serie_medidor, v.Fecha_hora, v.Lectura - LAG(v.Lectura) OVER (ORDER BY v.Fecha_hora) AS Valor FROM Master_Medidores m JOIN Master_UnidadMedicion u ON u.Id_medidor = m.ID_Medidor JOIN VW_LecturasPorAprovechamiento v ON v.Idlog = u.Id_logs WHERE m.Serie_medidor = @medidor AND datetime(v.Fecha_hora) >= datetime(IFNULL(m.FechaSustitucion, v.Fecha_hora)) AND NOT EXISTS (SELECT 1 FROM Master_Medidores s WHERE s.IdMedidorSustituido = m.ID_Medidor AND datetime(v.Fecha_hora) >= datetime(s.FechaSustitucion)) ORDER BY v.Fecha_hora", new { medidor }).ToList();
             }
         }
     }
