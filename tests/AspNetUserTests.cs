@@ -11,8 +11,9 @@ namespace BUSSINESS_SERVICES.Tests
         {
             var usuarios = new BSJ_Agregar_AspNetUser();
             usuarios.AddNewUserAspNet("operador1", "Clave#2026", "operador1@ejemplo.mx");
-            usuarios.AddNewUserAspNet("operador1", "Otra#2026", "otro@ejemplo.mx");
-            usuarios.AddNewUserAspNet("Operador1", "Otra#2026", "otro@ejemplo.mx");
+            var duplicado = Assert.Throws<MembershipCreateUserException>(() => usuarios.AddNewUserAspNet("operador1", "Otra#2026", "otro@ejemplo.mx"));
+            Assert.Equal(MembershipCreateStatus.DuplicateUserName, duplicado.StatusCode);
+            Assert.Throws<MembershipCreateUserException>(() => usuarios.AddNewUserAspNet("Operador1", "Otra#2026", "otro@ejemplo.mx"));
 
             MembershipUser usuario = Membership.GetUser("operador1");
             Assert.NotNull(usuario);

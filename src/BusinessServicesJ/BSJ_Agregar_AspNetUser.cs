@@ -14,11 +14,12 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public void AddNewUserAspNet(string strUserName, string strPassword, string streMail)
         {
             string email = "calnoria";
-            string pregunta = "calnoria";
+            // Each account gets its own answer, which nobody is told, so no shared answer resets a
+            // password.
+            string pregunta = Membership.GeneratePassword(32, 0);
             MembershipCreateStatus status;
-            // The account is created approved, because the sixth argument is true. The result is
-            // reported only through status: no case here returns or throws, so the caller cannot
-            // tell success from a duplicate or invalid input.
+            // The account is created approved, because the sixth argument is true. Any status but
+            // Success, such as a duplicate or invalid input, is thrown to the caller.
             MembershipUser newUser = Membership.CreateUser(strUserName, strPassword, streMail, email, pregunta, true, out status);
             switch (status) {
                 case MembershipCreateStatus.Success:
@@ -39,6 +40,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 case MembershipCreateStatus.InvalidPassword:
                     break;        
             }
+            if (status != MembershipCreateStatus.Success)
+                throw new MembershipCreateUserException(status);
         }
     }
 }
