@@ -25,8 +25,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 
             List<MJV_V_LecturasPorAprovechamiento> c = l.listaLecturasDelMesPorAprovechamiento(id_aprovechamiento, anio, mes);
 
-            // With no readings for the month, indexing the first element throws
-            // ArgumentOutOfRangeException.
+            // With no readings for the month there is no unit to look up.
+            if (c.Count == 0)
+                return;
             int idum = c[0].Idum;
             List<MJ_Master_Mantenimiento> mm = ms.manteniminetosDelMesPorIdUM(idum, anio, mes);
         }
