@@ -126,10 +126,10 @@ namespace BUSSINESS_SERVICES.Tests
         }
 
         [Fact]
-        public void LecturasPorMes_SinLecturasEnElMesFalla()
+        public void LecturasPorMes_SinLecturasEnElMesNoFalla()
         {
             new BSJ_LecturasPorMes().consumosDelMesPorAprovechamiento("A1", 2026, 3);
-            Assert.Throws<ArgumentOutOfRangeException>(() => new BSJ_LecturasPorMes().consumosDelMesPorAprovechamiento("A1", 2026, 4));
+            new BSJ_LecturasPorMes().consumosDelMesPorAprovechamiento("A1", 2026, 4);
         }
 
         [Fact]
@@ -175,6 +175,22 @@ namespace BUSSINESS_SERVICES.Tests
             var calculo = new BSJ_CalculoDeConsumos();
             Assert.Equal(10, calculo.consumoSiEsNull(Lectura(102, 2), Lectura(102, 6)).Consumo);
             Assert.Equal(25 - 20, calculo.listaConsumoConMantenimientoYConsumoTotalSiEsNull(Lectura(103, 3), Lectura(103, 6)).ConsumoTotal);
+
+            // 103 becomes 0, 5, null, no row, null, 25, 30: each day is tried in turn after a found null.
+            Ejecutar("UPDATE Master_Lecturas SET Lectura = NULL WHERE Id_logs = 103 AND Lectura = 20");
+            Ejecutar("INSERT INTO Master_Lecturas (Id_logs, Fecha_hora, Lectura) VALUES (103, @f, 30)", new { f = Dia(7).AddHours(8) });
+            Assert.Equal(5, nulls.restaUnDiaSiLecturaNull(Lectura(103, 5)).Lectura);
+            Assert.Equal(25, nulls.sumaUnDiaSiLecturaNull(Lectura(103, 3)).Lectura);
+            var atras = nulls.restaDiasYLosCuenta(5, Lectura(103, 5));
+            Assert.Equal(new object[] { 5, 3 }, new object[] { atras.Modelo.Lectura, atras.Cuenta });
+            var adelante = nulls.sumaDiasYLosCuenta(5, Lectura(103, 3));
+            Assert.Equal(new object[] { 25, 3 }, new object[] { adelante.Modelo.Lectura, adelante.Cuenta });
+
+            // A null with no reading before or after it in the log gives back the null row.
+            foreach (DateTime f in new[] { Dia(1).AddDays(-1), Dia(7) })
+                Ejecutar("INSERT INTO Master_Lecturas (Id_logs, Fecha_hora, Lectura) VALUES (102, @f, NULL)", new { f = f.AddHours(8) });
+            Assert.Null(nulls.restaUnDiaSiLecturaNull(new SJV_VW_LecturasPorAprovechamiento().obtenerPorIdLogFecha(102, Dia(1).AddDays(-1))).Lectura);
+            Assert.Equal(Dia(7), nulls.sumaUnDiaSiLecturaNull(Lectura(102, 7)).Fecha_hora.Date);
         }
 
         [Fact]

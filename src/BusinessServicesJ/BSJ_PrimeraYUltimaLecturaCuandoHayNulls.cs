@@ -1,3 +1,4 @@
+using System;
 using MODELS.ModelosJ;
 using SERVICES.ServicesJ;
 
@@ -27,20 +28,22 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 // row.
                 int dias = 1;
                 // If the row found for an earlier date also has no reading, it becomes the new
-                // base. dias is not reset, so the next query steps from that row's date by the
-                // current offset. There is no limit on the number of queries here. The loop ends
-                // only when a row with a value is reached.
-                while (!mj_lecturasPorAprovechamiento.Lectura.HasValue)
+                // base and dias starts again at 1, so every day is queried in turn. The loop ends
+                // when a row with a value is reached, or before the log's first reading, where
+                // the last row held is returned with its null reading.
+                DateTime? primera = new SJV_VW_LecturasPorAprovechamiento().fechaPrimeraLecturaPorIdLog(mj_lecturasPorAprovechamiento.Idlog);
+                while (!mj_lecturasPorAprovechamiento.Lectura.HasValue && mj_lecturasPorAprovechamiento.Fecha_hora.AddDays(-dias).Date >= primera)
                 {
                     SJV_VW_LecturasPorAprovechamiento fs = new SJV_VW_LecturasPorAprovechamiento();
                     MJV_V_LecturasPorAprovechamiento mj_lecturas 
                     = fs.obtenerPorIdLogFecha(mj_lecturasPorAprovechamiento.Idlog, 
                           (mj_lecturasPorAprovechamiento.Fecha_hora.AddDays(-dias)));
                     // A missing row for that date widens the offset by one day. A found row
-                    // replaces the base and keeps the offset.
+                    // replaces the base and resets the offset.
                     if (mj_lecturas != null)
                     {
                         mj_lecturasPorAprovechamiento = mj_lecturas;
+                        dias = 1;
                     }
                     else
                     {
@@ -68,8 +71,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                                                     mj_lecturasPorAprovechamientoActivo;
                 int dias = 1;
                 // This mirrors restaUnDiaSiLecturaNull but moves forward in time. The same base
-                // and offset rules apply, and there is no query limit.
-                while (!mj_lecturasPorAprovechamiento.Lectura.HasValue)
+                // and offset rules apply, and the search stops after the log's last reading.
+                DateTime? ultima = new SJV_VW_LecturasPorAprovechamiento().fechaUltimaLecturaPorIdLog(mj_lecturasPorAprovechamiento.Idlog);
+                while (!mj_lecturasPorAprovechamiento.Lectura.HasValue && mj_lecturasPorAprovechamiento.Fecha_hora.AddDays(dias).Date <= ultima)
                 {
                     SJV_VW_LecturasPorAprovechamiento fs = new SJV_VW_LecturasPorAprovechamiento();
                     MJV_V_LecturasPorAprovechamiento mj_lecturas
@@ -78,6 +82,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                     if (mj_lecturas != null)
                     {
                         mj_lecturasPorAprovechamiento = mj_lecturas;
+                        dias = 1;
                     }
                     else
                     {
@@ -99,8 +104,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             DTOs.DTO_ModeloYCuentaDePrimeroSinNull dtoModeloYCuenta = 
                                     new DTOs.DTO_ModeloYCuentaDePrimeroSinNull();
             MJV_V_LecturasPorAprovechamiento mj_lecturasPorAprovechamientoActivo2 = null;
-            // numVe adds up the offsets tried, not the number of queries. Misses at 1, 2 and 3
-            // days give 1, 3 and 6.
+            // numVe counts the days stepped, each with one query until the maximum is reached.
             int numVe = 0;
             if (mj_lecturasPorAprovechamientoActivo != null)
             {
@@ -111,9 +115,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 // null Modelo and Cuenta 0.
                 while (!mj_lecturasPorAprovechamiento.Lectura.HasValue)
                 {
-                    numVe += dias;
-                    // The check runs before the query. With a maximum of 5, offsets 1 and 2 are
-                    // queried, then numVe reaches 6 and the loop stops without a third query. A
+                    numVe++;
+                    // The check runs before the query. With a maximum of 5, four days are
+                    // queried, then numVe reaches 5 and the loop stops without a fifth query. A
                     // maximum of 1 or less stops before any query.
                     if (numVe >= numeroDeIteracionesMaximo)
                     {
@@ -126,6 +130,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                     if (mj_lecturas != null)
                     {
                         mj_lecturasPorAprovechamiento = mj_lecturas;
+                        dias = 1;
                     }
                     else
                     {
@@ -161,9 +166,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 // rules apply.
                 while (!mj_lecturasPorAprovechamiento.Lectura.HasValue)
                 {
-                    numVe += dias;
-                    // Because the count is cumulative, the limit is reached after fewer queries as
-                    // the offset grows.
+                    numVe++;
                     if (numVe >= numeroDeIteracionesMaximo)
                     {
                         break;
@@ -175,6 +178,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                     if (mj_lecturas != null)
                     {
                         mj_lecturasPorAprovechamiento = mj_lecturas;
+                        dias = 1;
                     }
                     else
                     {

@@ -90,6 +90,24 @@ namespace SERVICES.ServicesJ
             }
         }
 
+        /// <summary>The calendar date of idlog's first reading row; null when it has none.</summary>
+        public DateTime? fechaPrimeraLecturaPorIdLog(int idlog)
+        {
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.ExecuteScalar<DateTime?>("SELECT date(MIN(Fecha_hora)) FROM VW_LecturasPorAprovechamiento WHERE Idlog = @idlog", new { idlog });
+            }
+        }
+
+        /// <summary>The calendar date of idlog's last reading row; null when it has none.</summary>
+        public DateTime? fechaUltimaLecturaPorIdLog(int idlog)
+        {
+            using (IDbConnection con = new DataAccessManager().GetConnection())
+            {
+                return con.ExecuteScalar<DateTime?>("SELECT date(MAX(Fecha_hora)) FROM VW_LecturasPorAprovechamiento WHERE Idlog = @idlog", new { idlog });
+            }
+        }
+
         public MJV_V_LecturasPorAprovechamiento obtenerPorIdLogFecha(int idlog, DateTime fecha)
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
