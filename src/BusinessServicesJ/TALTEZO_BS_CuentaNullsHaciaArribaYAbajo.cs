@@ -62,9 +62,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 		}
 
 		/// <summary>
-		/// Steps back from fecha. When a day has no row, the step grows by one more day. contador
-		/// adds up the steps and stops the search at numeroMaximoDeIteraciones. Column 7 of the
-		/// last row found is returned as a DateTime.
+		/// Steps back from fecha one day at a time while the reading (column 6) is null. contador
+		/// counts the steps and stops the search at numeroMaximoDeIteraciones. Column 7 of the
+		/// last row found is returned as a DateTime, or fecha when that date has no single row.
 		/// </summary>
 		public System.DateTime fechaPrimerNull(int idlog, System.DateTime fecha, int numeroMaximoDeIteraciones)
 		{
@@ -73,9 +73,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 			if (drow1 != null)
 			{
 				var cantidadAuxiliar = 1;
-				while (drow1[6] == null)
+				while (drow1[6] == DBNull.Value)
 				{
-					contador = contador + cantidadAuxiliar;
+					contador = contador + 1;
 					if (contador == numeroMaximoDeIteraciones)
 						break;
 					var renglonAux = obtenerPorIdLogFecha(idlog, fecha.AddDays(-cantidadAuxiliar));
@@ -83,11 +83,10 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 					{
 						drow1 = renglonAux;
 					}
-					else
-						cantidadAuxiliar++;
+					cantidadAuxiliar++;
 				}
 			}
-			return Convert.ToDateTime(drow1[7]);
+			return drow1 == null ? fecha : Convert.ToDateTime(drow1[7]);
 		}
 
 		/// <summary>
@@ -100,9 +99,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 			if (drow1 != null)
 			{
 				var cantidadAuxiliar = 1;
-				while (drow1[6] == null)
+				while (drow1[6] == DBNull.Value)
 				{
-					contador = contador + cantidadAuxiliar;
+					contador = contador + 1;
 					if (contador == numeroMaximoDeIteraciones)
 						break;
 					var renglonAux = obtenerPorIdLogFecha(idlog, fecha.AddDays(cantidadAuxiliar));
@@ -110,11 +109,10 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 					{
 						drow1 = renglonAux;
 					}
-					else
-						cantidadAuxiliar++;
+					cantidadAuxiliar++;
 				}
 			}
-			return Convert.ToDateTime(drow1[7]);
+			return drow1 == null ? fecha : Convert.ToDateTime(drow1[7]);
 		}
 
 		#endregion
@@ -126,7 +124,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 		//el primer y último null
 		private int cuentaNullsEntreFechas(int idlog, int cantidad, System.DateTime fechaI, System.DateTime fechaF)
 		{
-			var querySQL = "Select * from [dbo].[VW_LecturasPorAprovechamientoActivo] where Id_Logs = @idlog AND Fecha_Hora Between cast(@fechaI as date) and cast(@fechaF as date)";
+			var querySQL = "Select * from [dbo].[VW_LecturasPorAprovechamientoActivo] where Id_Logs = @idlog AND cast(Fecha_Hora as date) Between cast(@fechaI as date) and cast(@fechaF as date) order by Fecha_Hora";
             var cuenta = 0;
             try
 			{
@@ -140,7 +138,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 				// non-null value resets it, and the scan stops once the run reaches cantidad.
 				foreach (System.Data.DataRow registro in lecturas.Rows)
 				{
-					if (registro[6] == null)
+					if (registro[6] == DBNull.Value)
 						cuenta++;
 					else
 						cuenta = 0;
