@@ -124,6 +124,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                         c.Porcentaje = 0;
 
                         tipoEvento = listaMMM[0].Tipo_evento;
+                        evento = "";
 
                             switch (tipoEvento)
                             {
@@ -300,6 +301,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                                 idmedidorTemp = mumTemp.Id_medidor;
                                 mmedTemp = bsmedTemp.obtenerPorID_Medidor(idmedidorTemp);
                                 serieTemp = mmedTemp.Serie_medidor;
+                                observacionesAux = "";
+                                eventoAux = "";
 
                                 switch (id.Tipo_evento)
                                 {
