@@ -100,18 +100,12 @@ namespace SERVICES.ServicesJ
 
         public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaPorIddl(int idDl)
         {
-            using (IDbConnection con = new DataAccessManager().GetConnection())
-            {
-                return con.Query<MJV_VW_DATOSGENERALES_ACTIVOS>("SELECT * FROM VW_DATOSGENERALES_ACTIVOS WHERE IdDl = @idDl ORDER BY IdAprovechamiento", new { idDl }).ToList();
-            }
+            return new SJV_VW_DATOSGENERALES_ACTIVOS().listaPorIddl(idDl);
         }
 
         public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaPorIdOc(int idOc)
         {
-            using (IDbConnection con = new DataAccessManager().GetConnection())
-            {
-                return con.Query<MJV_VW_DATOSGENERALES_ACTIVOS>("SELECT * FROM VW_DATOSGENERALES_ACTIVOS WHERE Idoc = @idOc ORDER BY IdAprovechamiento", new { idOc }).ToList();
-            }
+            return new SJV_VW_DATOSGENERALES_ACTIVOS().listaPorIdOc(idOc);
         }
 
         public List<MJ_Master_MedidoresMedusa> listaPorIdPrestadoraYEstatus(int idPrestadora, int idestatus)
