@@ -13,14 +13,14 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
     {
         public void AddNewUserAspNet(string strUserName, string strPassword, string streMail)
         {
-            string email = "calnoria";
+            string pregunta = "calnoria";
             // Each account gets its own answer, which nobody is told, so no shared answer resets a
             // password.
-            string pregunta = Membership.GeneratePassword(32, 0);
+            string respuesta = Membership.GeneratePassword(32, 0);
             MembershipCreateStatus status;
             // The account is created approved, because the sixth argument is true. Any status but
             // Success, such as a duplicate or invalid input, is thrown to the caller.
-            MembershipUser newUser = Membership.CreateUser(strUserName, strPassword, streMail, email, pregunta, true, out status);
+            MembershipUser newUser = Membership.CreateUser(strUserName, strPassword, streMail, pregunta, respuesta, true, out status);
             switch (status) {
                 case MembershipCreateStatus.Success:
                     break;
