@@ -7,24 +7,23 @@ using SERVICES.ServicesJ;
 namespace BUSSINESS_SERVICES.BusinessServicesJ
 {
     /// <summary>
-    /// This is a pass-through over SJ_Cat_Unidad_Validadora_Administrativa. Parameters are named
-    /// mj_cat_prestadorasservicio, but their type is the validating-unit model.
+    /// This is a pass-through over SJ_Cat_Unidad_Validadora_Administrativa.
     /// </summary>
     public class BSJ_CatUnidadValidadora
     {
         /// <summary>
         /// The model is forwarded without a null check.
         /// </summary>
-        public void actualizar(MJ_Cat_Unidad_Validadora_Administrativa mj_cat_prestadorasservicio)
+        public void actualizar(MJ_Cat_Unidad_Validadora_Administrativa mj_cat_unidad_validadora_administrativa)
         {
             SJ_Cat_Unidad_Validadora_Administrativa m = new SJ_Cat_Unidad_Validadora_Administrativa();
-            m.actualizar(mj_cat_prestadorasservicio);
+            m.actualizar(mj_cat_unidad_validadora_administrativa);
         }
 
-        public void agregar(MJ_Cat_Unidad_Validadora_Administrativa mj_cat_prestadorasservicio)
+        public void agregar(MJ_Cat_Unidad_Validadora_Administrativa mj_cat_unidad_validadora_administrativa)
         {
             SJ_Cat_Unidad_Validadora_Administrativa m = new SJ_Cat_Unidad_Validadora_Administrativa();
-            m.agregar(mj_cat_prestadorasservicio);
+            m.agregar(mj_cat_unidad_validadora_administrativa);
         }
 
         public void eliminarPorId(int Id)
