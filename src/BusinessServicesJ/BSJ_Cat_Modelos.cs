@@ -36,13 +36,12 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         }
 
         /// <summary>
-        /// The parameter is named idModelo, but it is passed to listaXidMarca unchanged. Callers
-        /// should pass the value that the service filter expects.
+        /// The models of one brand.
         /// </summary>
-        public List<MJ_Cat_Modelos> listaXidMarca(int idModelo)
+        public List<MJ_Cat_Modelos> listaXidMarca(int idMarca)
         {
             SJ_Cat_Modelos c = new SJ_Cat_Modelos();
-            return c.listaXidMarca(idModelo);
+            return c.listaXidMarca(idMarca);
         }
 
         public MJ_Cat_Modelos obtenerModeloporIdModelo(int idModelo)

@@ -34,11 +34,11 @@ namespace SERVICES.ServicesJ
             }
         }
 
-        public List<MJ_Cat_Modelos> listaXidMarca(int idModelo)
+        public List<MJ_Cat_Modelos> listaXidMarca(int idMarca)
         {
             using (IDbConnection con = new DataAccessManager().GetConnection())
             {
-                return con.Query<MJ_Cat_Modelos>("SELECT * FROM Cat_Modelos WHERE IdMarca = @idModelo ORDER BY IdModelo", new { idModelo }).ToList();
+                return con.Query<MJ_Cat_Modelos>("SELECT * FROM Cat_Modelos WHERE IdMarca = @idMarca ORDER BY IdModelo", new { idMarca }).ToList();
             }
         }
 
