@@ -49,9 +49,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 {
                     List<DTO_idUMLecturaFecha> lista2 = new List<DTO_idUMLecturaFecha>();
                     Nullable<int> lectura = lectura1.Lectura;
-                    foreach (MJ_Master_Mantenimiento mantenimiento in listaMantenimientos2)
+                    foreach (MJ_Master_Mantenimiento mant in listaMantenimientos2)
                     {
-                        MJ_Master_Mantenimiento mant = mantenimiento;
                         // Each segment runs from the previous reading up to the old card's final
                         // value. For example, start 100 and final 250 give 150. The next segment
                         // then restarts from Lectura_inicial.
@@ -70,9 +69,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             Nullable<int> lecturaMantenimiento = lectura1.Lectura;
             // The first row marks the start with consumption 0.
             lista.Add(new DTO_idUMLecturaFecha(lectura1.Idum, lectura1.Lectura, lectura1.Fecha_hora, 0));
-            foreach (MJ_Master_Mantenimiento mantenimiento in listaMantenimientos)
+            foreach (MJ_Master_Mantenimiento mant in listaMantenimientos)
             {
-                MJ_Master_Mantenimiento mant = mantenimiento;
                 Nullable<int> temp = mant.Lectura_final - lecturaMantenimiento;
                 lista.Add(new DTO_idUMLecturaFecha(mant.Idum, mant.Lectura_final, mant.Fechamantenimiento, temp));
                 lista.Add(new DTO_idUMLecturaFecha(mant.Idum, mant.Lectura_inicial, mant.Fechamantenimiento, null));
@@ -165,9 +163,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                     if (listaMantenimientos2[listaMantenimientos2.Count - 1].Fechamantenimiento.ToShortDateString() == lectura2.Fecha_hora.ToShortDateString())
                     {
                         Nullable<int> lectura = lectura1.Lectura;
-                        foreach (MJ_Master_Mantenimiento mantenimiento in listaMantenimientos2)
+                        foreach (MJ_Master_Mantenimiento mant in listaMantenimientos2)
                         {
-                            MJ_Master_Mantenimiento mant = mantenimiento;
                             Nullable<int> temp = mant.Lectura_final - lectura;
                             // A null segment makes consumoAcumulado null from then on, because
                             // nullable addition propagates null.
@@ -178,9 +175,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                     }
                 }
                 Nullable<int> lecturaMantenimiento = lectura1.Lectura;
-                foreach (MJ_Master_Mantenimiento mantenimiento in listaMantenimientos)
+                foreach (MJ_Master_Mantenimiento mant in listaMantenimientos)
                 {
-                    MJ_Master_Mantenimiento mant = mantenimiento;
                     Nullable<int> temp = mant.Lectura_final - lecturaMantenimiento;
                     consumoAcumulado = consumoAcumulado + temp;
                     lecturaMantenimiento = mant.Lectura_inicial;
