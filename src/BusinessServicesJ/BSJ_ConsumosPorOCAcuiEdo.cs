@@ -40,7 +40,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 // one, the name stays empty.
                 if (lectura1 != null && nomOc == "")
                 {
-                    nomOc = (lectura1 as MJV_V_LecturasPorAprovechamiento).Nom_oc;
+                    nomOc = lectura1.Nom_oc;
                 }
                 int? consumoMantenimientos = consumos.consumoAcumuoladoConMantenimiento(lectura1, lectura2);
                 // A point adds to the total only when it has a consumption and no meter change.
@@ -76,7 +76,6 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<DTO_idOCFechaiFechafConsumo> listaConsumoPorOC(DateTime fechai, DateTime fechaf)
         {
             List<DTO_idOCFechaiFechafConsumo> lista = new List<DTO_idOCFechaiFechafConsumo>();
-            SJV_VW_AprovechamientosPorOC oc = new SJV_VW_AprovechamientosPorOC();
             SJ_Cat_OrgCuenca ocs = new SJ_Cat_OrgCuenca();
             foreach (MJ_Cat_OrgCuenca item in ocs.lista())
             {
@@ -105,7 +104,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 MJV_V_LecturasPorAprovechamiento lectura2 = aprovechamiento.obtenerPorIdLogFecha(item.Id_logs, fechaf);
                 if (lectura1 != null && nomOc == "")
                 {
-                    nomOc = (lectura1 as MJV_V_LecturasPorAprovechamiento).Nom_acui;
+                    nomOc = lectura1.Nom_acui;
                 }
                 int? consumoMantenimientos = consumos.consumoAcumuoladoConMantenimiento(lectura1, lectura2);
                 if (consumoMantenimientos.HasValue && !item.IDCambio.HasValue)
@@ -134,7 +133,6 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<DTO_idAcuiferoFechaiFechafConsumo> listaConsumoPorAcuifero(DateTime fechai, DateTime fechaf)
         {
             List<DTO_idAcuiferoFechaiFechafConsumo> lista = new List<DTO_idAcuiferoFechaiFechafConsumo>();
-            SJV_vw_AprovechamientosPorAcuifero oc = new SJV_vw_AprovechamientosPorAcuifero();
             SJ_Cat_Acuiferos ocs = new SJ_Cat_Acuiferos();
             foreach (MJ_Cat_Acuiferos item in ocs.lista())
             {
@@ -169,7 +167,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 MJV_V_LecturasPorAprovechamiento lectura2 = aprovechamiento.obtenerPorIdLogFecha(item.Id_logs, fechaf);
                 if (lectura1 != null && nomOc == "")
                 {
-                    nomOc = (lectura1 as MJV_V_LecturasPorAprovechamiento).Estado;
+                    nomOc = lectura1.Estado;
                 }
                 int? consumoMantenimientos = consumos.consumoAcumuoladoConMantenimiento(lectura1, lectura2);
                 if (consumoMantenimientos.HasValue && !item.IDCambio.HasValue)
@@ -199,7 +197,6 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<DTO_idEDOFechaiFechafConsumo> listaConsumoPorEstado(DateTime fechai, DateTime fechaf)
         {
             List<DTO_idEDOFechaiFechafConsumo> lista = new List<DTO_idEDOFechaiFechafConsumo>();
-            SJV_vw_AprovechamientosPorEstado oc = new SJV_vw_AprovechamientosPorEstado();
             SJ_Cat_Estados ocs = new SJ_Cat_Estados();
             foreach (MJ_Cat_Estados item in ocs.lista())
             {
