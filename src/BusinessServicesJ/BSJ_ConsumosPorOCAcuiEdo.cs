@@ -27,8 +27,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             // Nullable only because the consumption calculation returns int?. It starts at zero
             // and is added to only when that result has a value, so it stays non-null.
             int? consumoOC = 0;
-            int consumoMenos1 = 0;
-            int consumoMenosMenos1 = 0;
+            int lecturas = 0;
+            int nulls = 0;
             int cambios = 0;
             string nomOc = "";
             List<MJV_V_AprovechamientosPorOC> lista = oc.listaPorIdOc(idoc);
@@ -45,15 +45,15 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 int? consumoMantenimientos = consumos.consumoAcumuoladoConMantenimiento(lectura1, lectura2);
                 // A point adds to the total only when it has a consumption and no meter change.
                 // For example, 3 points with consumptions 100 and 50 and one change give a total
-                // of 150, consumoMenos1 2 and cambios 1.
+                // of 150, lecturas 2 and cambios 1.
                 if (consumoMantenimientos.HasValue && !item.Idcambio.HasValue)
                 {
                     consumoOC = consumoOC + consumoMantenimientos;
-                    consumoMenos1++;
+                    lecturas++;
                 }
                 if (!consumoMantenimientos.HasValue && !item.Idcambio.HasValue)
                 {
-                    consumoMenosMenos1++;
+                    nulls++;
                 }
                 if (item.Idcambio.HasValue)
                 {
@@ -64,9 +64,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             // are null and the total is zero.
             if (lista.Count > 0)
             {
-                return new DTO_idOCFechaiFechafConsumo(idoc, fechai, fechaf, consumoOC, consumoMenos1, consumoMenosMenos1, cambios, lista[0].Lat, lista[0].Lon, nomOc);
+                return new DTO_idOCFechaiFechafConsumo(idoc, fechai, fechaf, consumoOC, lecturas, nulls, cambios, lista[0].Lat, lista[0].Lon, nomOc);
             }
-            return new DTO_idOCFechaiFechafConsumo(idoc, fechai, fechaf, consumoOC, consumoMenos1, consumoMenosMenos1, cambios, null, null, nomOc);
+            return new DTO_idOCFechaiFechafConsumo(idoc, fechai, fechaf, consumoOC, lecturas, nulls, cambios, null, null, nomOc);
         }
 
         /// <summary>
@@ -89,32 +89,32 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// </summary>
         public DTO_idAcuiferoFechaiFechafConsumo consumoPorAcuifero(int idacuifero, DateTime fechai, DateTime fechaf)
         {
-            SJV_vw_AprovechamientosPorAcuifero oc = new SJV_vw_AprovechamientosPorAcuifero();
+            SJV_vw_AprovechamientosPorAcuifero acuifero = new SJV_vw_AprovechamientosPorAcuifero();
             SJV_VW_LecturasPorAprovechamiento aprovechamiento = new SJV_VW_LecturasPorAprovechamiento();
             BSJ_CalculoDeConsumos consumos = new BSJ_CalculoDeConsumos();
-            int? consumoOC = 0;
-            int consumoMenos1 = 0;
-            int consumoMenosMenos1 = 0;
+            int? consumoAcuifero = 0;
+            int lecturas = 0;
+            int nulls = 0;
             int cambios = 0;
-            string nomOc = "";
-            List<MJV_V_AprovechamientosPorAcuifero> lista = oc.listaPorAcuifero(idacuifero);
+            string nomAcuifero = "";
+            List<MJV_V_AprovechamientosPorAcuifero> lista = acuifero.listaPorAcuifero(idacuifero);
             foreach (MJV_V_AprovechamientosPorAcuifero item in lista)
             {
                 MJV_V_LecturasPorAprovechamiento lectura1 = aprovechamiento.obtenerPorIdLogFecha(item.Id_logs, fechai);
                 MJV_V_LecturasPorAprovechamiento lectura2 = aprovechamiento.obtenerPorIdLogFecha(item.Id_logs, fechaf);
-                if (lectura1 != null && nomOc == "")
+                if (lectura1 != null && nomAcuifero == "")
                 {
-                    nomOc = lectura1.Nom_acui;
+                    nomAcuifero = lectura1.Nom_acui;
                 }
                 int? consumoMantenimientos = consumos.consumoAcumuoladoConMantenimiento(lectura1, lectura2);
                 if (consumoMantenimientos.HasValue && !item.IDCambio.HasValue)
                 {
-                    consumoOC = consumoOC + consumoMantenimientos;
-                    consumoMenos1++;
+                    consumoAcuifero = consumoAcuifero + consumoMantenimientos;
+                    lecturas++;
                 }
                 if (!consumoMantenimientos.HasValue && !item.IDCambio.HasValue)
                 {
-                    consumoMenosMenos1++;
+                    nulls++;
                 }
                 if (item.IDCambio.HasValue)
                 {
@@ -123,9 +123,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             }
             if (lista.Count > 0)
             {
-                return new DTO_idAcuiferoFechaiFechafConsumo(idacuifero, fechai, fechaf, consumoOC, consumoMenos1, consumoMenosMenos1, cambios, lista[0].Lat, lista[0].Lon, nomOc);
+                return new DTO_idAcuiferoFechaiFechafConsumo(idacuifero, fechai, fechaf, consumoAcuifero, lecturas, nulls, cambios, lista[0].Lat, lista[0].Lon, nomAcuifero);
             }
-            return new DTO_idAcuiferoFechaiFechafConsumo(idacuifero, fechai, fechaf, consumoOC, consumoMenos1, consumoMenosMenos1, cambios, null, null, nomOc);
+            return new DTO_idAcuiferoFechaiFechafConsumo(idacuifero, fechai, fechaf, consumoAcuifero, lecturas, nulls, cambios, null, null, nomAcuifero);
         }
         /// <summary>
         /// Only aquifers whose first point has both coordinates are returned.
@@ -133,8 +133,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<DTO_idAcuiferoFechaiFechafConsumo> listaConsumoPorAcuifero(DateTime fechai, DateTime fechaf)
         {
             List<DTO_idAcuiferoFechaiFechafConsumo> lista = new List<DTO_idAcuiferoFechaiFechafConsumo>();
-            SJ_Cat_Acuiferos ocs = new SJ_Cat_Acuiferos();
-            foreach (MJ_Cat_Acuiferos item in ocs.lista())
+            SJ_Cat_Acuiferos acuiferos = new SJ_Cat_Acuiferos();
+            foreach (MJ_Cat_Acuiferos item in acuiferos.lista())
             {
                 DTO_idAcuiferoFechaiFechafConsumo consumo = consumoPorAcuifero((int) item.Idacuifero, fechai, fechaf);
                 if (consumo.Lat.HasValue && consumo.Lon.HasValue)
@@ -152,32 +152,32 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// </summary>
         public DTO_idEDOFechaiFechafConsumo consumoPorEstado(int idEdo, DateTime fechai, DateTime fechaf)
         {
-            SJV_vw_AprovechamientosPorEstado oc = new SJV_vw_AprovechamientosPorEstado();
+            SJV_vw_AprovechamientosPorEstado estado = new SJV_vw_AprovechamientosPorEstado();
             SJV_VW_LecturasPorAprovechamiento aprovechamiento = new SJV_VW_LecturasPorAprovechamiento();
             BSJ_CalculoDeConsumos consumos = new BSJ_CalculoDeConsumos();
-            int? consumoOC = 0;
-            int consumoMenos1 = 0;
-            int consumoMenosMenos1 = 0;
+            int? consumoEstado = 0;
+            int lecturas = 0;
+            int nulls = 0;
             int cambios = 0;
-            string nomOc = "";
-            List<MJV_V_AprovechamientosPorEstado> lista = oc.listaPorEstado(idEdo);
+            string nomEstado = "";
+            List<MJV_V_AprovechamientosPorEstado> lista = estado.listaPorEstado(idEdo);
             foreach (MJV_V_AprovechamientosPorEstado item in lista)
             {
                 MJV_V_LecturasPorAprovechamiento lectura1 = aprovechamiento.obtenerPorIdLogFecha(item.Id_logs, fechai);
                 MJV_V_LecturasPorAprovechamiento lectura2 = aprovechamiento.obtenerPorIdLogFecha(item.Id_logs, fechaf);
-                if (lectura1 != null && nomOc == "")
+                if (lectura1 != null && nomEstado == "")
                 {
-                    nomOc = lectura1.Estado;
+                    nomEstado = lectura1.Estado;
                 }
                 int? consumoMantenimientos = consumos.consumoAcumuoladoConMantenimiento(lectura1, lectura2);
                 if (consumoMantenimientos.HasValue && !item.IDCambio.HasValue)
                 {
-                    consumoOC = consumoOC + consumoMantenimientos;
-                    consumoMenos1++;
+                    consumoEstado = consumoEstado + consumoMantenimientos;
+                    lecturas++;
                 }
                 if (!consumoMantenimientos.HasValue && !item.IDCambio.HasValue)
                 {
-                    consumoMenosMenos1++;
+                    nulls++;
                 }
                 if (item.IDCambio.HasValue)
                 {
@@ -186,9 +186,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             }
             if (lista.Count > 0)
             {
-                return new DTO_idEDOFechaiFechafConsumo(idEdo, fechai, fechaf, consumoOC, consumoMenos1, consumoMenosMenos1, cambios, lista[0].Lat, lista[0].Lon, nomOc);
+                return new DTO_idEDOFechaiFechafConsumo(idEdo, fechai, fechaf, consumoEstado, lecturas, nulls, cambios, lista[0].Lat, lista[0].Lon, nomEstado);
             }
-            return new DTO_idEDOFechaiFechafConsumo(idEdo, fechai, fechaf, consumoOC, consumoMenos1, consumoMenosMenos1, cambios, null, null, nomOc);
+            return new DTO_idEDOFechaiFechafConsumo(idEdo, fechai, fechaf, consumoEstado, lecturas, nulls, cambios, null, null, nomEstado);
         }
         /// <summary>
         /// Only states with both coordinates are returned. Each listed state is computed twice, as
@@ -197,8 +197,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<DTO_idEDOFechaiFechafConsumo> listaConsumoPorEstado(DateTime fechai, DateTime fechaf)
         {
             List<DTO_idEDOFechaiFechafConsumo> lista = new List<DTO_idEDOFechaiFechafConsumo>();
-            SJ_Cat_Estados ocs = new SJ_Cat_Estados();
-            foreach (MJ_Cat_Estados item in ocs.lista())
+            SJ_Cat_Estados estados = new SJ_Cat_Estados();
+            foreach (MJ_Cat_Estados item in estados.lista())
             {
                 DTO_idEDOFechaiFechafConsumo consumo = consumoPorEstado((int) item.Idedo, fechai, fechaf);
                 if (consumo.Latitud.HasValue && consumo.Longitud.HasValue)
