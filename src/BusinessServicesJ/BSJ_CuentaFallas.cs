@@ -51,9 +51,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             // The scan starts from the date restaUnDiaSiLecturaNull gives for the start reading,
             // so a run already in progress at fecha1 is taken into account.
             MJV_V_LecturasPorAprovechamiento lecturaParaFecha1 = primeraYultimanull.restaUnDiaSiLecturaNull(lecturaFecha1);
-            BSJ_CuentaFallas fallas = new BSJ_CuentaFallas();
             // The per-reading scan runs only when at least one null exists in the range.
-            int cantidadfallas = fallas.cantidadDeFallasPorIdLogEntreFechas(idlog, fecha1, fecha2);
+            int cantidadfallas = cantidadDeFallasPorIdLogEntreFechas(idlog, fecha1, fecha2);
             List<DTO_MLecturasPorAprovInicalMLectrurasPorAprovFinalCuentaNulls> lista = new List<DTO_MLecturasPorAprovInicalMLectrurasPorAprovFinalCuentaNulls>();
             if (cantidadfallas > 0)
             {
@@ -65,17 +64,17 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 {
                     if (!item.Lectura.HasValue)
                     {
-                        MJV_V_LecturasPorAprovechamiento ex = aprovyLecturas.obtenerPorIdLogFecha(idlog, item.Fecha_hora);
+                        MJV_V_LecturasPorAprovechamiento lectura = aprovyLecturas.obtenerPorIdLogFecha(idlog, item.Fecha_hora);
                         // Looks ahead up to 1095 days from each null reading to find where its run
                         // ends.
-                        DTO_ModeloYCuentaDePrimeroSinNull inicialYCuanta = primeraYultimanull.sumaDiasYLosCuenta(1095, ex);
+                        DTO_ModeloYCuentaDePrimeroSinNull primeroSinNullYCuenta = primeraYultimanull.sumaDiasYLosCuenta(1095, lectura);
                         // Every null in a run leads to the same end reading. Comparing against the
                         // previous run end keeps one entry per run, which relies on the readings
                         // coming back in date order.
-                        if (inicialYCuanta.Modelo.Fecha_hora != fechaComparativa)
+                        if (primeroSinNullYCuenta.Modelo.Fecha_hora != fechaComparativa)
                         {
-                            lista.Add(new DTO_MLecturasPorAprovInicalMLectrurasPorAprovFinalCuentaNulls(aprovyLecturas.obtenerPorIdLogFecha(idlog, item.Fecha_hora), aprovyLecturas.obtenerPorIdLogFecha(idlog, inicialYCuanta.Modelo.Fecha_hora), inicialYCuanta.Cuenta));
-                            fechaComparativa = inicialYCuanta.Modelo.Fecha_hora;
+                            lista.Add(new DTO_MLecturasPorAprovInicalMLectrurasPorAprovFinalCuentaNulls(aprovyLecturas.obtenerPorIdLogFecha(idlog, item.Fecha_hora), aprovyLecturas.obtenerPorIdLogFecha(idlog, primeroSinNullYCuenta.Modelo.Fecha_hora), primeroSinNullYCuenta.Cuenta));
+                            fechaComparativa = primeroSinNullYCuenta.Modelo.Fecha_hora;
                         }
                     }
                 }
@@ -94,8 +93,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             SJ_Master_Lecturas lecturas = new SJ_Master_Lecturas();
             MJV_V_LecturasPorAprovechamiento lecturaFecha1 = aprovyLecturas.obtenerPorIdLogFecha(idlog, fecha1);
             MJV_V_LecturasPorAprovechamiento lecturaParaFecha1 = primeraYultimanull.restaUnDiaSiLecturaNull(lecturaFecha1);
-            BSJ_CuentaFallas fallas = new BSJ_CuentaFallas();
-            int cantidadfallas = fallas.cantidadDeFallasPorIdLogEntreFechas(idlog, fecha1, fecha2);
+            int cantidadfallas = cantidadDeFallasPorIdLogEntreFechas(idlog, fecha1, fecha2);
             bool aprueba = false;
             if (cantidadfallas > 0)
             {
@@ -104,10 +102,10 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 {
                     if (!item.Lectura.HasValue)
                     {
-                        MJV_V_LecturasPorAprovechamiento ex = aprovyLecturas.obtenerPorIdLogFecha(idlog, item.Fecha_hora);
+                        MJV_V_LecturasPorAprovechamiento lectura = aprovyLecturas.obtenerPorIdLogFecha(idlog, item.Fecha_hora);
                         // Same three-year look-ahead as above, written as 365*3.
-                        DTO_ModeloYCuentaDePrimeroSinNull inicialYCuanta = primeraYultimanull.sumaDiasYLosCuenta(365*3, ex);
-                        if (inicialYCuanta.Cuenta >= numeroDeLecturas)
+                        DTO_ModeloYCuentaDePrimeroSinNull primeroSinNullYCuenta = primeraYultimanull.sumaDiasYLosCuenta(365*3, lectura);
+                        if (primeroSinNullYCuenta.Cuenta >= numeroDeLecturas)
                         {
                             aprueba = true;
                         }
