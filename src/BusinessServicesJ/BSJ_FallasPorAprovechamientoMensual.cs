@@ -113,11 +113,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             DTO_ModeloDatosGeneralesActivosCantidadDeFallas dto;
             foreach (MJV_VW_DATOSGENERALES_ACTIVOS i in listDatosGenerales)
             {
-                int? a = i.Idprestadora;
-                int b = idPrestadora;
-                // Lifted comparison: a row with a null Idprestadora never matches. The explicit
-                // null test repeats that rule.
-                if (a == b && a != null)
+                // Lifted comparison: a row with a null Idprestadora never matches.
+                if (i.Idprestadora == idPrestadora)
                 {
                     dto = fallasDelMesDeUnAprovechamiento(i, anio, mes);
                     if (dto.Cantidad != 0)
