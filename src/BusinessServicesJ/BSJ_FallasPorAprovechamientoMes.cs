@@ -26,9 +26,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             {
                 int cantFallas;
                 fallasPorAprovech = new BSJ_CuentaFallas();
-                int idlogg = idlogidum.obtenerPorIdum(item.Idum).Idlog;
-                cantFallas = fallasPorAprovech.cantidadDeFallasPorIdLogEntreFechas(idlogg, fecha1, fecha2);
-                lista.Add(new DTO_IdlogCantidadDeFallas(idlogg, cantFallas));
+                int idlog = idlogidum.obtenerPorIdum(item.Idum).Idlog;
+                cantFallas = fallasPorAprovech.cantidadDeFallasPorIdLogEntreFechas(idlog, fecha1, fecha2);
+                lista.Add(new DTO_IdlogCantidadDeFallas(idlog, cantFallas));
             }
             return lista;
         }
@@ -38,9 +38,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<DTO_IdlogCantidadDeFallas> fallasPorAprovechamientoIdLogsMes(DateTime fecha1, DateTime fecha2, int idlog)
         {
             List<DTO_IdlogCantidadDeFallas> lista = new List<DTO_IdlogCantidadDeFallas>();
-            SJ_Master_Aprovechamientos aprovStatus = new SJ_Master_Aprovechamientos();
             BSJ_CuentaFallas fallasPorAprovech;
-            SJV_VW_IdlogIdum idlogidum = new SJV_VW_IdlogIdum();
             fallasPorAprovech = new BSJ_CuentaFallas();
             int cantFallas = fallasPorAprovech.cantidadDeFallasPorIdLogEntreFechas(idlog, fecha1, fecha2);
             lista.Add(new DTO_IdlogCantidadDeFallas(idlog, cantFallas));
