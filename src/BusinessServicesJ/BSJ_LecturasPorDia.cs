@@ -225,9 +225,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             List<MJV_V_LecturasPorAprovechamiento> list = new List<MJV_V_LecturasPorAprovechamiento>();
             foreach (MJV_V_LecturasPorAprovechamiento item in l)
             {
-                // Rows with a null IdPrestadora are excluded even when idPrestadora is 0. The
-                // default(int) fallback alone would otherwise let them match.
-                if (idPrestadora == (item.IdPrestadora ?? default(int)) && item.IdPrestadora != null)
+                // Lifted comparison: rows with a null IdPrestadora never match, even when
+                // idPrestadora is 0.
+                if (idPrestadora == item.IdPrestadora)
                 {
                     list.Add(item);
                 }
@@ -243,7 +243,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             {
 
                 // The same null-operator exclusion as the totals, plus the missing-reading test.
-                if ((item.IdPrestadora ?? default(int)) == idPrestadora && item.IdPrestadora != null && item.Lectura == null)
+                if (item.IdPrestadora == idPrestadora && item.Lectura == null)
                     list.Add(item);
 
             }
@@ -256,7 +256,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             foreach (MJV_V_LecturasPorAprovechamiento item in l)
             {
 
-                if ((item.IdPrestadora ?? default(int)) == idPrestadora && item.IdPrestadora != null && item.Lectura != null)
+                if (item.IdPrestadora == idPrestadora && item.Lectura != null)
                     list.Add(item);
 
             }
@@ -298,7 +298,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
             List<MJV_V_LecturasPorAprovechamiento> list = new List<MJV_V_LecturasPorAprovechamiento>();
             foreach (MJV_V_LecturasPorAprovechamiento item in l)
             {
-                // If IdTitulo is nullable, a null title never matches.
+                // Lifted comparison: a row with a null IdTitulo never matches.
                 if (idTitulo == item.IdTitulo)
                 {
                     list.Add(item);
