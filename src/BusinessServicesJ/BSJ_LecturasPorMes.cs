@@ -23,12 +23,10 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
 
             List<MJV_V_LecturasPorAprovechamiento> lecturas = l.listaLecturasDelMesPorAprovechamiento(id_aprovechamiento, anio, mes);
 
-            List<MJV_V_LecturasPorAprovechamiento> c = l.listaLecturasDelMesPorAprovechamiento(id_aprovechamiento, anio, mes);
-
             // With no readings for the month there is no unit to look up.
-            if (c.Count == 0)
+            if (lecturas.Count == 0)
                 return;
-            int idum = c[0].Idum;
+            int idum = lecturas[0].Idum;
             List<MJ_Master_Mantenimiento> mm = ms.manteniminetosDelMesPorIdUM(idum, anio, mes);
         }
 
