@@ -31,7 +31,6 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         public List<MJ_ReporteOperacionesResumen> listaResumen(DateTime _fecha1, DateTime _fecha2)
         {
             List < MJ_ReporteOperacionesResumen> listaOR = new List<MJ_ReporteOperacionesResumen>();
-            List<MJ_Master_Lecturas> lista = new List<MJ_Master_Lecturas>();
             List<MJ_Master_Ilogs> listaILogs = new List<MJ_Master_Ilogs>();
             MJ_ConteoFallasIdLogs conteoFalloPorIdLogs;
             List<MJ_ConteoFallasIdLogs> listaConteoFIL = new List<MJ_ConteoFallasIdLogs>();
@@ -88,8 +87,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                 cantidadDeMedidores = 0;
             }
 
-            List<MJ_ReporteOperacionesResumen> listareturn = listaOR;
-            return listareturn;
+            return listaOR;
 
         }
 
@@ -218,8 +216,6 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         {
             List<MJ_ReporteOperaciones> lista = new List<MJ_ReporteOperaciones>();
             MJ_ReporteOperaciones data;
-            DateTime f1 = _fecha1;
-            DateTime f2 = _fecha2;
             List<MJ_Master_Mantenimiento> listaMM = new List<MJ_Master_Mantenimiento>();
             int tipoEvento = 0;
             string observaciones = "";
@@ -264,7 +260,7 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
                     // only those with Id_estatus 1 are listed.
                     if (listaMM.Count == 1)
                     {
-                        mumTemp = servUM.obtenerPorIdUM(listaMM[0].Idum); ;
+                        mumTemp = servUM.obtenerPorIdUM(listaMM[0].Idum);
                         idmedidorTemp = mumTemp.Id_medidor;
                         mmedTemp = bsmedTemp.obtenerPorID_Medidor(idmedidorTemp);
                         serieTemp = mmedTemp.Serie_medidor;
