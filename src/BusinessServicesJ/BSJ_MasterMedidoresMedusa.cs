@@ -14,15 +14,11 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <summary>
         /// Metodo que me actualiza una fila de la tabla Master_MedidoresMedusa
         /// </summary>
-        /// <param name="MJ_Master_MedidoresMedusa">Parametro que contiene la información nueva para actualizar</param>
-        public void actualizar(MJ_Master_MedidoresMedusa MJ_Master_MedidoresMedusa)
+        /// <param name="mj_master_medidoresMedusa">Parametro que contiene la información nueva para actualizar</param>
+        public void actualizar(MJ_Master_MedidoresMedusa mj_master_medidoresMedusa)
         {
-            // The local variable reuses the type name SJ_Master_MedidoresMedusa, and the parameter
-            // reuses MJ_Master_MedidoresMedusa. Inside these methods the names refer to the
-            // variables, so static members of those types cannot be reached by their plain name
-            // here.
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            SJ_Master_MedidoresMedusa.actualizar(MJ_Master_MedidoresMedusa);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            sj_master_medidoresMedusa.actualizar(mj_master_medidoresMedusa);
         }
 
         /// <summary>
@@ -32,29 +28,29 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <param name="estatus">Parametro que contiene el estatus del registro</param>
         public void actualizarEstatus(int ID_Medidor, int estatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
             // ID_Medidor and estatus are both ints. Swapping the arguments still compiles but
             // updates the wrong row or sets the wrong status.
-            SJ_Master_MedidoresMedusa.actualizarEstatus(ID_Medidor, estatus);
+            sj_master_medidoresMedusa.actualizarEstatus(ID_Medidor, estatus);
         }
         /// <summary>
         /// Metodo que me actualiza las sustituciones
         /// </summary>
-        /// <param name="MJ_Master_MedidoresMedusa">Parametro que contiene la información del registro a actualizar</param>
-        public void actualizarSustituciones(MJ_Master_MedidoresMedusa MJ_Master_MedidoresMedusa)
+        /// <param name="mj_master_medidoresMedusa">Parametro que contiene la información del registro a actualizar</param>
+        public void actualizarSustituciones(MJ_Master_MedidoresMedusa mj_master_medidoresMedusa)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            SJ_Master_MedidoresMedusa.actualizarSustituciones(MJ_Master_MedidoresMedusa);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            sj_master_medidoresMedusa.actualizarSustituciones(mj_master_medidoresMedusa);
         }
 
         /// <summary>
         /// Metodo que me agrega una fila a la tabla Master_MedidoresMedusa
         /// </summary>
-        /// <param name="MJ_Master_MedidoresMedusa">Parametro que contiene la información a agregar</param>
-        public void agregar(MJ_Master_MedidoresMedusa MJ_Master_MedidoresMedusa)
+        /// <param name="mj_master_medidoresMedusa">Parametro que contiene la información a agregar</param>
+        public void agregar(MJ_Master_MedidoresMedusa mj_master_medidoresMedusa)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            SJ_Master_MedidoresMedusa.agregar(MJ_Master_MedidoresMedusa);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            sj_master_medidoresMedusa.agregar(mj_master_medidoresMedusa);
         }
 
         /// <summary>
@@ -64,10 +60,10 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <param name="tabla">Parametro que contiene la tabla de la que se realizara el conteo</param>
         public int obtieneMaximo_IDMedidor(string campo, string tabla)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
             // campo and tabla are forwarded as given, so any field and table the data service
             // accepts can be queried. The result does not reserve the id for a later agregar.
-            return SJ_Master_MedidoresMedusa.obtieneMaximo_IDMedidor(campo, tabla);
+            return sj_master_medidoresMedusa.obtieneMaximo_IDMedidor(campo, tabla);
         }
 
         /// <summary>
@@ -92,9 +88,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <param name="ID_Medidor">Parametro que contiene el id del registro a eliminar</param>
         public void eliminarPorID_Medidor(int ID_Medidor)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
             // Deletes by id with no existence or dependency check in this layer.
-            SJ_Master_MedidoresMedusa.eliminarPorID_Medidor(ID_Medidor);
+            sj_master_medidoresMedusa.eliminarPorID_Medidor(ID_Medidor);
         }
 
         /// <summary>
@@ -103,8 +99,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <returns>Retorna una lista de datos</returns>
         public List<MJ_Master_MedidoresMedusa> lista()
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.lista();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.lista();
         }
 
         /// <summary>
@@ -112,8 +108,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// </summary>
         public List<MJ_Master_MedidoresMedusa> listaActivos()
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaActivos();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaActivos();
         }
 
         /// <summary>
@@ -122,16 +118,16 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// </summary>
         public List<MJV_VW_Master_Medidores> listaVW_Master_Medidores(int ID_estatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaVW_Master_Medidores(ID_estatus);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaVW_Master_Medidores(ID_estatus);
         }
         /// <summary>
         /// Provider comes first and status second, matching listaPorIdPrestadoraYEstatus.
         /// </summary>
         public List<MJV_VW_Master_Medidores> listaVW_Master_MedidoresXIdPrestadora(int idPrestadora , int ID_estatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaVW_Master_MedidoresXIdPrestadora(idPrestadora, ID_estatus);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaVW_Master_MedidoresXIdPrestadora(idPrestadora, ID_estatus);
         }
 
         /// <summary>
@@ -141,8 +137,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <returns>Retorna un la lista del registro indicado por el id del registro</returns>
         public List<MJ_Master_MedidoresMedusa> listaPorID_Medidor(int ID_Medidor)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorID_Medidor(ID_Medidor);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorID_Medidor(ID_Medidor);
         }
 
         /// <summary>
@@ -155,8 +151,8 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         {
             // Two ints are a row range, not an id. The one-argument overload with the same name
             // looks up a single ID_Medidor.
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorID_Medidor(filaInicio, filaFin);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorID_Medidor(filaInicio, filaFin);
         }
 
         /// <summary>
@@ -166,9 +162,9 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <returns>Retorna un objeto del registro indicado por el id del registro</returns>
         public MJ_Master_MedidoresMedusa obtenerPorID_Medidor(int ID_Medidor)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
             // Returns one object. What is returned for an unknown id depends on the data service.
-            return SJ_Master_MedidoresMedusa.obtenerPorID_Medidor(ID_Medidor);
+            return sj_master_medidoresMedusa.obtenerPorID_Medidor(ID_Medidor);
             
         }
 
@@ -180,17 +176,17 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <returns>Retorna un objeto del registro indicado</returns>
         public MJ_Master_MedidoresMedusa obtenerPorSerie_Medidor(string serie_medidor)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.obtenerPorSerie_Medidor(serie_medidor);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.obtenerPorSerie_Medidor(serie_medidor);
         }
 
 
         public MJ_Master_MedidoresMedusa obtenerPorSerie_MedidorEstatus3(string serie_medidor)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
             // A separate data lookup from obtenerPorSerie_Medidor. The status condition applied is
             // inside the data method.
-            return SJ_Master_MedidoresMedusa.obtenerPorSerie_MedidorEstatus3(serie_medidor);
+            return sj_master_medidoresMedusa.obtenerPorSerie_MedidorEstatus3(serie_medidor);
         }
 
         /// <summary>
@@ -200,28 +196,28 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// <returns>Retorna una lista de datos de la tabla Master_MedidoresMedusa</returns>
         public List<MJ_Master_MedidoresMedusa> listaPorID_Estatus(int ID_Estatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorID_Estatus(ID_Estatus);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorID_Estatus(ID_Estatus);
         }
 
         public List<MJ_Master_MedidoresMedusa> listaPorID_EstatusConUnidadMedicion(int ID_Estatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorID_EstatusConUnidadMedicion(ID_Estatus);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorID_EstatusConUnidadMedicion(ID_Estatus);
         }
 
         public List<MJ_Master_MedidoresMedusa> listaPorIdPrestadoraYEstatus(int idPrestadora, int idestatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorIdPrestadoraYEstatus(idPrestadora, idestatus);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorIdPrestadoraYEstatus(idPrestadora, idestatus);
         }
 
         public List<MJ_Master_MedidoresMedusa> listaPorIdPrestadoraYEstatusSinUnidadMediciones(int idPrestadora, int idestatus)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
             // Named ...SinUnidadMediciones, plural, unlike ...SinUnidadMedicion in
             // BSJ_MasterMedidores. Callers must use the exact name for each class.
-            return SJ_Master_MedidoresMedusa.listaPorIdPrestadoraYEstatusSinUnidadMediciones(idPrestadora, idestatus);
+            return sj_master_medidoresMedusa.listaPorIdPrestadoraYEstatusSinUnidadMediciones(idPrestadora, idestatus);
         }
 
 
@@ -231,14 +227,14 @@ namespace BUSSINESS_SERVICES.BusinessServicesJ
         /// </summary>
         public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaPorIdOc(int idOc)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorIdOc(idOc);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorIdOc(idOc);
         }
 
         public List<MJV_VW_DATOSGENERALES_ACTIVOS> listaPorIddl(int idDl)
         {
-            SJ_Master_MedidoresMedusa SJ_Master_MedidoresMedusa = new SJ_Master_MedidoresMedusa();
-            return SJ_Master_MedidoresMedusa.listaPorIddl(idDl);
+            SJ_Master_MedidoresMedusa sj_master_medidoresMedusa = new SJ_Master_MedidoresMedusa();
+            return sj_master_medidoresMedusa.listaPorIddl(idDl);
         }
 
 
